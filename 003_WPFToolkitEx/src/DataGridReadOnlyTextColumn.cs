@@ -1,0 +1,51 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+
+namespace WPFToolkitEx
+{
+    /// <summary>
+    /// Text column whose cells can still enter edit mode, so text can be selected and copied, while
+    /// the editor refuses changes.
+    /// </summary>
+    public class DataGridReadOnlyTextColumn : DataGridTextColumn
+    {
+        protected override FrameworkElement GenerateEditingElement( DataGridCell cell, object dataItem )
+        {
+            FrameworkElement element = base.GenerateEditingElement( cell, dataItem );
+            applyStyle( element );
+            return element;
+        }
+
+        /// <summary>
+        /// Always false so the grid lets the cell enter edit mode; the TextBox itself is made
+        /// read-only instead.
+        /// </summary>
+        protected override bool OnCoerceIsReadOnly( bool baseValue )
+        {
+            return false;
+        }
+
+        protected override void OnBindingChanged( BindingBase oldBinding, BindingBase newBinding )
+        {
+            base.OnBindingChanged( oldBinding, newBinding );
+
+            // Forced to OneWay after the base handles the change, so the source is never written
+            // back.
+            var binding = newBinding as Binding;
+            if( binding != null )
+                binding.Mode = BindingMode.OneWay;
+        }
+
+        private void applyStyle( FrameworkElement fe )
+        {
+            var textBox = fe as TextBox;
+            if( textBox != null )
+            {
+                textBox.AcceptsReturn = true;
+                textBox.IsReadOnly = true;
+                textBox.TextWrapping = TextWrapping.Wrap;
+            }
+        }
+    }
+}

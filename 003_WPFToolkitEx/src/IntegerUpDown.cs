@@ -1,0 +1,33 @@
+namespace WPFToolkitEx
+{
+  public class IntegerUpDown : CommonNumericUpDown<int>
+  {
+    #region constructor
+
+    static IntegerUpDown()
+    {
+      CommonNumericUpDown<int>.UpdateMetadata( typeof( IntegerUpDown ), 1, int.MinValue, int.MaxValue );
+    }
+
+    public IntegerUpDown()
+      : base( int.Parse, decimal.ToInt32, ( v1, v2 ) => v1 < v2, ( v1, v2 ) => v1 > v2 )
+    {
+    }
+
+    #endregion
+
+    #region Overrides
+
+    protected override int IncrementValue( int value, int increment )
+    {
+      return value + increment;
+    }
+
+    protected override int DecrementValue( int value, int increment )
+    {
+      return value - increment;
+    }
+
+    #endregion
+  }
+}
