@@ -725,4 +725,161 @@ namespace LorviBex.LorviBex_VSPackage.LorviBexServiceReferences {
             this.itemID = itemID;
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ItemExistsResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ItemExistsResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult ItemExistsResult;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public bool exists;
+
+        public ItemExistsResponse() {
+        }
+
+        public ItemExistsResponse(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult ItemExistsResult, bool exists) {
+            this.ItemExistsResult = ItemExistsResult;
+            this.exists = exists;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetSystemSettings", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetSystemSettingsRequest {
+
+        public GetSystemSettingsRequest() {
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetSystemSettingsResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetSystemSettingsResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetSystemSettingsResult;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> systemSettings;
+
+        public GetSystemSettingsResponse() {
+        }
+
+        public GetSystemSettingsResponse(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetSystemSettingsResult, System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> systemSettings) {
+            this.GetSystemSettingsResult = GetSystemSettingsResult;
+            this.systemSettings = systemSettings;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveSystemSettings", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class SaveSystemSettingsRequest {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> systemSettings;
+
+        public SaveSystemSettingsRequest() {
+        }
+
+        public SaveSystemSettingsRequest(System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> systemSettings) {
+            this.systemSettings = systemSettings;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveSystemSettingsResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class SaveSystemSettingsResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult SaveSystemSettingsResult;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> newSystemSettings;
+
+        public SaveSystemSettingsResponse() {
+        }
+
+        public SaveSystemSettingsResponse(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult SaveSystemSettingsResult, System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.SystemSetting> newSystemSettings) {
+            this.SaveSystemSettingsResult = SaveSystemSettingsResult;
+            this.newSystemSettings = newSystemSettings;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAuditTrail", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetAuditTrailRequest {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public int itemID;
+
+        public GetAuditTrailRequest() {
+        }
+
+        public GetAuditTrailRequest(int itemID) {
+            this.itemID = itemID;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAuditTrailResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetAuditTrailResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetAuditTrailResult;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.AuditTrail> auditTrail;
+
+        public GetAuditTrailResponse() {
+        }
+
+        public GetAuditTrailResponse(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetAuditTrailResult, System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.AuditTrail> auditTrail) {
+            this.GetAuditTrailResult = GetAuditTrailResult;
+            this.auditTrail = auditTrail;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetActivityLog", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetActivityLogRequest {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.ActivityLogParams activityLogParams;
+
+        public GetActivityLogRequest() {
+        }
+
+        public GetActivityLogRequest(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.ActivityLogParams activityLogParams) {
+            this.activityLogParams = activityLogParams;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetActivityLogResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetActivityLogResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetActivityLogResult;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.ActivityLogItem> logItems;
+
+        public GetActivityLogResponse() {
+        }
+
+        public GetActivityLogResponse(LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.LorviBexResult GetActivityLogResult, System.Collections.Generic.List<LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.ActivityLogItem> logItems) {
+            this.GetActivityLogResult = GetActivityLogResult;
+            this.logItems = logItems;
+        }
+    }
 }

@@ -15,6 +15,22 @@ namespace LorviBex.LorviBex_VSPackage.LorviBexServiceReferences {
         void TfsSync(TfsSyncInfo tfsSyncInfo);
     }
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="ArchivedFlags", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Entities")]
+    public enum ArchivedFlags : int {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="AssignModes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Entities")]
+    public enum AssignModes : int {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="EmailNotificationModes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Entities")]
+    public enum EmailNotificationModes : int {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="HashCodes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Entities")]
+    public enum HashCodes : int {
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="InfologLineTypes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Business")]
     public enum InfologLineTypes : int {
         
@@ -72,6 +88,21 @@ namespace LorviBex.LorviBex_VSPackage.LorviBexServiceReferences {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Cancelled = 10,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Note = 11,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Closed = 12,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Removed = 13,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Solved = 14,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WaitForClosing = 15,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="ItemTypes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Entities")]
@@ -103,6 +134,9 @@ namespace LorviBex.LorviBex_VSPackage.LorviBexServiceReferences {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Code = 9,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CodeTask = 10,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0"), System.Runtime.Serialization.DataContractAttribute(Name="LorviBexResultCodes", Namespace="http://schemas.datacontract.org/2004/07/LorviBex.Business")]
