@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 
 namespace WPFToolkitEx
@@ -11,8 +12,17 @@ namespace WPFToolkitEx
   internal static class HtmlParser
   {
     private const string VoidTags = " br img hr input meta link col area base param wbr embed source track ";
-    private const string ParagraphClosingTags = " p div h1 h2 h3 h4 h5 h6 ul ol dl table pre blockquote hr center address "
-                                                + "section article header footer nav main aside form fieldset figure ";
+    // Each rule: the tags that open, the open tags they close, and the tags that the search for those stops at.
+    private static readonly string[][] ImpliedCloses =
+    {
+      new[] { " li ", " li ", " ul ol " },
+      new[] { " td th ", " td th ", " tr table " },
+      new[] { " tr ", " tr ", " table " },
+      new[] { " thead tbody tfoot ", " tr thead tbody tfoot ", " table " },
+      new[] { " dt dd ", " dt dd ", " dl " },
+      new[] { " p div h1 h2 h3 h4 h5 h6 ul ol dl table pre blockquote hr center address section article header footer nav main aside form "
+              + "fieldset figure ", " p ", " td th li table " },
+    };
 
     internal static XmlElement Parse( string html )
     {
@@ -83,37 +93,10 @@ namespace WPFToolkitEx
     /// </summary>
     private static void CloseImplied( List<XmlElement> stack, string tag )
     {
-      string closed, barrier;
-      if( tag == "li" )
-      {
-        closed = " li ";
-        barrier = " ul ol ";
-      }
-      else if( tag == "td" || tag == "th" )
-      {
-        closed = " td th ";
-        barrier = " tr table ";
-      }
-      else if( tag == "tr" || tag == "thead" || tag == "tbody" || tag == "tfoot" )
-      {
-        closed = tag == "tr" ? " tr " : " tr thead tbody tfoot ";
-        barrier = " table ";
-      }
-      else if( tag == "dt" || tag == "dd" )
-      {
-        closed = " dt dd ";
-        barrier = " dl ";
-      }
-      else if( tag == "p" || Contains( ParagraphClosingTags, tag ) )
-      {
-        closed = " p ";
-        barrier = " td th li table ";
-      }
-      else
-      {
+      var rule = ImpliedCloses.FirstOrDefault( r => Contains( r[ 0 ], tag ) );
+      if( rule == null )
         return;
-      }
-
+      string closed = rule[ 1 ], barrier = rule[ 2 ];
       for( var i = stack.Count - 1; i > 0; i-- )
       {
         if( Contains( barrier, stack[ i ].Name ) )

@@ -174,8 +174,13 @@ namespace WPFToolkitEx
       writer.WriteEndElement();
     }
 
+    /// <summary>
+    /// The rows of a table, also those in thead, tbody and tfoot; cells outside any tr make a row of their own.
+    /// </summary>
     private static IEnumerable<XmlElement> Rows( XmlElement parent )
     {
+      if( parent.ChildNodes.OfType<XmlElement>().Any( e => e.Name == "td" || e.Name == "th" ) )
+        yield return parent;
       foreach( var element in parent.ChildNodes.OfType<XmlElement>() )
       {
         if( element.Name == "tr" )
