@@ -11,6 +11,8 @@ using System.Windows;
 using System.Windows.Media;
 using System.Xml.Linq;
 using EnvDTE;
+using ConfigurationManager = System.Configuration.ConfigurationManager;
+using Document = LorviBex.LorviBex_VSPackage.LorviBexServiceReferences.Document;
 using LorviBex.LorviBex_VSPackage.LorviBexServiceReferences;
 using MVVMFramework.ViewModel;
 

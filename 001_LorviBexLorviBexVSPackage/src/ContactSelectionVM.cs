@@ -126,8 +126,8 @@ namespace LorviBex.LorviBex_VSPackage
             // its other criteria carry over unchanged to every load.
             if (defaultFilter != null)
             {
-                Mapper.CreateMap<ContactFilter, ContactFilter>();
-                filter = Mapper.Map<ContactFilter, ContactFilter>(defaultFilter);
+                var mapper = new MapperConfiguration(cfg => cfg.CreateMap<ContactFilter, ContactFilter>()).CreateMapper();
+                filter = mapper.Map<ContactFilter, ContactFilter>(defaultFilter);
             }
             else
             {

@@ -106,7 +106,7 @@ namespace LorviBex.LorviBex_VSPackage
             if (Entities.Current == null)
                 Entities.Current = Entities.FirstOrDefault();
 
-            base.OnRefreshingEntities(state);
+            base.OnRefreshedEntities(state);
         }
     }
 }

@@ -673,7 +673,7 @@ namespace LorviBex.LorviBex_VSPackage
                             },
                             item.ItemDTO.Item,
                             GetProjectContactsForAssignIfLoaded(item.ItemDTO.Item),
-                            allowChangeMessages: true,
+                            allowItemUpdate: true,
                             request: Requests.Add
                         );
                         var view = new MessageView(message);
@@ -733,7 +733,7 @@ namespace LorviBex.LorviBex_VSPackage
                             message.Message,
                             item.ItemDTO.Item,
                             contacts,
-                            allowChangeMessages: true,
+                            allowItemUpdate: true,
                             request: Requests.Edit
                         );
                         var view = new MessageView(messageVM);
@@ -1086,7 +1086,7 @@ namespace LorviBex.LorviBex_VSPackage
                 result.Insert(0, worklistAll);
 
                 List<UnreadTotal> totals;
-                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, currentProject);
+                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, currentProject, null);
 
                 setUnreadCountForWorklists(result, currentProject, totals);
 

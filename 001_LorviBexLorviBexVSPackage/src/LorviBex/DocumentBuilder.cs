@@ -100,7 +100,7 @@ namespace LorviBex
                         0,
                         messageBodyParagraph.Margin.Right,
                         0);
-                    messageBodyParagraph.Tag = auditTrail;
+                    messageBodyParagraph.Tag = auditTrailItem;
                     blocks.Add(new Tuple<DateTime, Block>(auditTrailItem.AuditTrail.ChangedDateTime.ToLocalTime(), messageBodyParagraph));
                 }
             }

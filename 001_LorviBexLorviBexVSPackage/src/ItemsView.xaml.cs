@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using LorviBex.LorviBex_VSPackage.LorviBexServiceReferences;
+
+namespace LorviBex.LorviBex_VSPackage
+{
+    /// <summary>
+    /// Interaction logic for ItemsView.xaml
+    /// </summary>
+    partial class ItemsView : UserControl
+    {
+        public ItemsView()
+        {
+            this.DataContext = ItemsVM.Instance;
+            InitializeComponent();
+            ItemsVM.Instance.ShowMessagesRequest += itemsVM_ShowMessagesRequest;
+        }
+
+        private void itemsView_Loaded(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                ItemsVM.Instance.OnLoaded();
+                // Users and system settings come from the server, so they need a signed-in contact.
+                if (AppModel.Instance.CurrentContact != null)
+                {
+                    AppCache.Instance.Init();
+                    AppSettings.Instance.LoadSystemSettings();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.Error("Unable to log on to LorviBex", ex);
+                ViewManager.ShowException("Unable to log on to LorviBex", ex);
+            }
+        }
+
+        private void itemsView_Unloaded(object sender, RoutedEventArgs e)
+        {
+            ItemsVM.Instance.OnUnloaded();
+            AppSettings.Instance.SaveSettings();
+        }
+
+        /// <summary>
+        /// Raised once the current item's messages are loaded: shows its description, conversation
+        /// and documents.
+        /// </summary>
+        private void itemsVM_ShowMessagesRequest()
+        {
+            var vm = ItemsVM.Instance;
+            var item = vm.Entities.Current;
+            this.descriptionViewer.Document = DocumentBuilder.BuildDescription(item);
+            this.conversationBox.Document = DocumentBuilder.BuildConversation(vm.Messages.ToList(), vm.AuditTrail.ToList());
+
+            List<DocumentInfo> documents = null;
+            if (item != null)
+                vm.LoadDocuments(item.Item.ItemID, out documents);
+            this.documentsList.ItemsSource = documents;
+        }
+
+        /// <summary>
+        /// The message under the caret becomes the current message for change and delete.
+        /// </summary>
+        private void conversationBox_SelectionChanged(object sender, RoutedEventArgs e)
+        {
+            var paragraph = this.conversationBox.Selection.Start.Paragraph;
+            ItemsVM.Instance.Messages.Current = paragraph == null ? null : paragraph.Tag as MessageInfo;
+        }
+
+        private void markRead_Click(object sender, RoutedEventArgs e)
+        {
+            ItemsVM.Instance.SetUnreadStatus(UnreadStatuses.Read);
+        }
+
+        private void markUnread_Click(object sender, RoutedEventArgs e)
+        {
+            ItemsVM.Instance.SetUnreadStatus(UnreadStatuses.Unread);
+        }
+    }
+}
