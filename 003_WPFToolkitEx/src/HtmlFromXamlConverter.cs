@@ -80,6 +80,10 @@ namespace WPFToolkitEx
                                .Select( e => e.GetAttribute( "Location" ) ).Where( l => l.Length > 0 ).ToArray();
       if( decorations.Length > 0 && ( writeAttribute == null || writeAttribute( "TextDecorations", string.Join( ", ", decorations ) ) ) )
         AddAttribute( attributes, style, "TextDecorations", string.Join( ", ", decorations ) );
+      // XamlWriter writes a BitmapImage source as an Image.Source property element.
+      var uriSource = element.SelectSingleNode( "*[local-name() = 'Image.Source']/*/@UriSource" );
+      if( uriSource != null && ( writeAttribute == null || writeAttribute( "Source", uriSource.Value ) ) )
+        AddAttribute( attributes, style, "Source", uriSource.Value );
       if( style.Length > 0 )
         attributes.Add( new KeyValuePair<string, string>( "style", style.ToString().TrimEnd( ';' ) ) );
 

@@ -237,8 +237,15 @@ namespace WPFToolkitEx
     private static void WriteText( Context context, string text, bool preformatted )
     {
       var run = new StringBuilder();
-      foreach( var c in text )
+      for( var i = 0; i < text.Length; i++ )
       {
+        var c = text[ i ];
+        if( char.IsSurrogatePair( text, i ) )
+        {
+          run.Append( c ).Append( text[ ++i ] );
+          context.Space = false;
+          continue;
+        }
         if( !XmlConvert.IsXmlChar( c ) || c == '\r' )
           continue;
         if( preformatted && c == '\n' )

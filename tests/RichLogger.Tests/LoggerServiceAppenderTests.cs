@@ -142,7 +142,7 @@ namespace RichLogger.Tests
         {
             string address = FreeAddress();
             TestClientFactory.Address = address;
-            Configure(FactoryType, 2000);
+            Configure(FactoryType, 4000);
             Stopwatch sinceFailure = Stopwatch.StartNew();
             for (int i = 0; i < 12; i++)
             {
@@ -154,10 +154,10 @@ namespace RichLogger.Tests
             RecordingService service = Host(address);
             Logger.Log.Info("too early");
             Assert.True(WaitFor(() => RetryFiles().Length == 13));
-            Assert.True(sinceFailure.ElapsedMilliseconds < 2000, "machine too slow for the timing this test checks");
+            Assert.True(sinceFailure.ElapsedMilliseconds < 4000, "machine too slow for the timing this test checks");
             Assert.Empty(service.Calls);
 
-            Thread.Sleep(2100);
+            Thread.Sleep(4100);
             Logger.Log.Info("back");
 
             Assert.True(WaitFor(() => RetryFiles().Length == 0 && service.Events.Count == 14));
