@@ -38,6 +38,18 @@ namespace LorviBex.LorviBex_VSPackage
             }
         }
 
+        /// <summary>
+        /// Signs in first when no contact is signed in (the sign-in at load failed, say before the
+        /// options were filled in): RefreshCommand alone cannot find the project without one.
+        /// </summary>
+        private void refresh_Click(object sender, RoutedEventArgs e)
+        {
+            if (AppModel.Instance.CurrentContact == null)
+                itemsView_Loaded(sender, e);
+            else
+                ItemsVM.Instance.RefreshCommand.Execute(null);
+        }
+
         private void itemsView_Unloaded(object sender, RoutedEventArgs e)
         {
             ItemsVM.Instance.OnUnloaded();
