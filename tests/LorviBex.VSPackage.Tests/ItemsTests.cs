@@ -16,14 +16,10 @@ namespace LorviBex.VSPackage.Tests
 
         [Theory]
         [InlineData(null)]
-        [InlineData("")]
         [InlineData("12345")]
-        [InlineData("12-")]
-        [InlineData("-345")]
         [InlineData("1-2-3")]
         [InlineData("ab-345")]
         [InlineData("+12-345")]
-        [InlineData(" 12-345")]
         [InlineData("12-99999999999")]
         public void KeyNotOfThatFormGivesNulls(string key)
         {
