@@ -554,7 +554,7 @@ namespace WPFToolkitEx
             if (orgCols.Count != current.Count)
                 return false;
 
-            return ColumnFormat.AreColumnsEqual(current, orgCols);
+            return ColumnFormat.AreColumnsEqual(orgCols, current);
         }
 
         public bool IsDesignDefault()

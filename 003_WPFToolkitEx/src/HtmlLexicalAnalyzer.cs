@@ -130,7 +130,7 @@ namespace WPFToolkitEx
 
       var start = _position;
       while( _position < _html.Length && !char.IsWhiteSpace( _html[ _position ] ) && "<>=\"'".IndexOf( _html[ _position ] ) < 0
-             && !( _html[ _position ] == '/' && Peek( 1 ) == '>' ) )
+             && !( !afterEqualSign && _html[ _position ] == '/' && Peek( 1 ) == '>' ) )
         _position++;
       if( _position == start )
       {
