@@ -875,6 +875,20 @@ namespace LorviBex.LorviBex_VSPackage
             }
 
             var dataCache = new ItemDataCache(contactsForRootProject: GetProjectContactsForAssignIfLoaded(item), worklistsForRootProject: getProjectWorklistsIfLoaded(item));
+
+            var itemVM = new ItemVM(item, dataCache, request);
+            var view = new ItemView(itemVM);
+            if (ViewManager.ShowDialog(view) == true)
+            {
+                // The base class puts the result in the list and makes it current.
+                result = new ItemInfo(new ItemDTO() { Item = itemVM.SavedItem });
+
+                if (request == Requests.Add)
+                    raiseNewTaskAdded(itemVM.SavedItem);
+
+                return true;
+            }
+
             return false;
         }
 

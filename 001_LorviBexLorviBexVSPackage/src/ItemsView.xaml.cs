@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Navigation;
 using LorviBex.LorviBex_VSPackage.LorviBexServiceReferences;
 
 namespace LorviBex.LorviBex_VSPackage
@@ -80,6 +82,18 @@ namespace LorviBex.LorviBex_VSPackage
         {
             var paragraph = this.conversationBox.Selection.Start.Paragraph;
             ItemsVM.Instance.Messages.Current = paragraph == null ? null : paragraph.Tag as MessageInfo;
+        }
+
+        /// <summary>
+        /// Web and mailto links in the description and conversation open with the shell; the tool
+        /// window is no navigation host.
+        /// </summary>
+        private void link_RequestNavigate(object sender, RequestNavigateEventArgs e)
+        {
+            if (e.Uri == null || !e.Uri.IsAbsoluteUri)
+                return;
+            Process.Start(e.Uri.AbsoluteUri);
+            e.Handled = true;
         }
 
         private void markRead_Click(object sender, RoutedEventArgs e)

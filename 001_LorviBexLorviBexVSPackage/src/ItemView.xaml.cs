@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace LorviBex.LorviBex_VSPackage
+{
+    using MVVMFramework;
+    using MVVMFramework.View;
+    using MVVMFramework.ViewModel;
+
+    /// <summary>
+    /// Interaction logic for ItemView.xaml
+    /// </summary>
+    partial class ItemView : WindowBase
+    {
+        private readonly ItemVM vm;
+
+        public ItemView(ItemVM vm)
+            : base(vm)
+        {
+            // DataContext is set first so bindings resolve against the view model when XAML loads.
+            this.DataContext = this.vm = vm;
+            InitializeComponent();
+        }
+    }
+}
