@@ -200,18 +200,9 @@ namespace LorviBex.LorviBex_VSPackage
             try
             {
                 // Null means the worklists were not loaded for this root project; they are then
-                // fetched and ordered as WorklistSelectionVM does: not archived, those without a
-                // deadline first, then the latest deadline first.
-                var entityList = this.dataCache.WorklistsForRootProject;
-                if (entityList == null)
-                {
-                    var filter = new WorklistFilter() { ProjectID = this.getRootProjectID(), Archived = false };
-                    string hash = null;
-                    if (!AppModel.Instance.GetWorklists(ref hash, out entityList, filter) || entityList == null)
-                        entityList = new List<Worklist>(0);
-
-                    entityList = entityList.OrderByDescending(wl => !wl.DeadlineDateTime.HasValue).ThenByDescending(wl => wl.DeadlineDateTime).ToList();
-                }
+                // fetched as the worklist picker fetches them.
+                var entityList = this.dataCache.WorklistsForRootProject
+                    ?? WorklistSelectionVM.LoadWorklists(this.getRootProjectID());
 
                 this.worklists.Refill(entityList, true);
 

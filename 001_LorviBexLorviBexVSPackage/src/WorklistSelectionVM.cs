@@ -66,11 +66,16 @@ namespace LorviBex.LorviBex_VSPackage
             return "Worklists";
         }
 
+        protected override IEnumerable<Worklist> LoadEntities()
+        {
+            return LoadWorklists(rootProjectID);
+        }
+
         /// <summary>
         /// Same order as the worklists of the main list: those without a deadline first, then the
         /// latest deadline first. A failed call gives an empty list.
         /// </summary>
-        protected override IEnumerable<Worklist> LoadEntities()
+        internal static List<Worklist> LoadWorklists(int rootProjectID)
         {
             var filter = new WorklistFilter() { ProjectID = rootProjectID, Archived = false };
             string hash = null;
