@@ -140,12 +140,13 @@ namespace RichLogger
                                     offlineTime = DateTime.Now;
                                     // The counter keeps file names unique when several events
                                     // share the same second and level.
-                                    saveLoggingEvent(eventLog, ++retryFileID);
+                                    lock (filesLock) saveLoggingEvent(eventLog, ++retryFileID);
                                 }
                             }
                             else
                             {
-                                saveLoggingEvent(eventLog, ++retryFileID);
+                                // Taken under the files lock, where the retry task resets the ID.
+                                lock (filesLock) saveLoggingEvent(eventLog, ++retryFileID);
                             }
                         }
                     }
@@ -295,11 +296,12 @@ namespace RichLogger
                 }
                 catch (SerializationException)
                 {
-                    //ignored
+                    // An unreadable file can never be sent; removed so it does not hold up the passes.
+                    removeLogFile(fileName);
                 }
                 catch (InvalidOperationException)
                 {
-                    //ignored
+                    removeLogFile(fileName);
                 }
                 return false;
             }

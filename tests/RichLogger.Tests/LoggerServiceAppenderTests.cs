@@ -167,6 +167,27 @@ namespace RichLogger.Tests
         }
 
         [Fact]
+        public void UnreadableRetryFiles_AreRemoved_SoOlderSavedEventsAreResent()
+        {
+            Directory.CreateDirectory(retryPath);
+            using (FileStream fs = File.Create(Path.Combine(retryPath, "2000-01-01 00_00_00_1_WARN.log")))
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(LoggingEvent)).Serialize(fs, new LoggingEvent { Message = "saved", LogLevel = "WARN" });
+            }
+            for (int i = 0; i < 10; i++)
+            {
+                File.WriteAllText(Path.Combine(retryPath, "2099-01-01 00_00_00_" + i + "_WARN.log"), "<LoggingEvent");
+            }
+            TestClientFactory.Address = FreeAddress();
+            RecordingService service = Host(TestClientFactory.Address);
+            Configure(FactoryType);
+
+            Assert.True(WaitFor(() => RetryFiles().Length == 1));
+            Logger.Log.Info("live");
+            Assert.True(WaitFor(() => service.Events.Any(e => e.Message == "saved") && RetryFiles().Length == 0));
+        }
+
+        [Fact]
         public void FactoryType_UsedWhenItResolves_BuiltInFactoryWhenNot()
         {
             TestClientFactory.Address = FreeAddress();
