@@ -478,8 +478,8 @@ namespace WPFToolkitEx
 
 
         /// <summary>
-        /// The suspend and resume calls must be paired. Resume subscribes the handler again, so
-        /// calling it without a matching suspend adds a second subscription.
+        /// The suspend and resume calls must be paired. Resume unsubscribes before it subscribes
+        /// the handler again, so nested pairs leave a single subscription.
         /// </summary>
         private void suspendSelectedItemsChangedNotification()
         {
@@ -492,7 +492,10 @@ namespace WPFToolkitEx
         {
             var collection = SelectedItems as INotifyCollectionChanged;
             if (collection != null)
+            {
+                collection.CollectionChanged -= selectedItems_CollectionChangedByUser;
                 collection.CollectionChanged += selectedItems_CollectionChangedByUser;
+            }
             SelectionChangedProcessingSuspended = false;
         }
 
@@ -618,9 +621,10 @@ namespace WPFToolkitEx
             if (!SelectionChangedProcessingSuspended)
             {
                 // A Reset carries no OldItems, so the grid's current selection is used as the set
-                // to take out of the text.
+                // to take out of the text; before the template is applied there is no grid and no
+                // text box, so nothing is taken out.
                 if (e.Action == NotifyCollectionChangedAction.Reset)
-                    removeUnselectedItems(popupDataGrid.SelectedItems.Cast<object>().ToList());
+                    removeUnselectedItems(popupDataGrid != null ? popupDataGrid.SelectedItems.Cast<object>().ToList() : null);
                 else
                     removeUnselectedItems(e.OldItems);
                 displaySelectedItems(true);
@@ -651,8 +655,8 @@ namespace WPFToolkitEx
                         editText = editText.Remove(0, strItemWithComa.Length);
                     else if (editText.Contains(strItemWithComaBefore))
                         editText = editText.Replace(strItemWithComaBefore, ",");
-                    else if (editText.EndsWith(strItemToRemove))
-                        editText = editText.TrimEnd(strItemToRemove.ToCharArray());
+                    else if (editText == strItemToRemove || editText.EndsWith("," + strItemToRemove))
+                        editText = editText.Remove(editText.Length - strItemToRemove.Length);
                 }
                 editText = editText.Trim(new char[] { ',' });
                 showText(editText);

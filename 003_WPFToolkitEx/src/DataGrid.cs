@@ -74,7 +74,13 @@ namespace WPFToolkitEx
             set { this.SetValue(EditInPlaceProperty, value); }
         }
 
-        public static readonly DependencyProperty ColumnFormatEnabledProperty = DependencyProperty.Register("ColumnFormatEnabled", typeof(bool), typeof(DataGrid), new PropertyMetadata(false));
+        public static readonly DependencyProperty ColumnFormatEnabledProperty = DependencyProperty.Register("ColumnFormatEnabled", typeof(bool), typeof(DataGrid), new PropertyMetadata(false, (obj, e) =>
+        {
+            // Enabled only after initialization: take the default snapshot OnInitialized skipped.
+            DataGrid g = (DataGrid)obj;
+            if ((bool)e.NewValue && g.IsInitialized && g.defaultColumnFormat == null)
+                g.SaveDefaultFormat();
+        }));
         public bool ColumnFormatEnabled
         {
             get { return (bool)this.GetValue(ColumnFormatEnabledProperty); }
@@ -387,8 +393,9 @@ namespace WPFToolkitEx
         protected override void OnInitialized(EventArgs e)
         {
             base.OnInitialized(e);
-            // Snapshot taken at initialization holds the declared column order as the design
-            // default for RestoreDefaultFormat and IsDesignDefault.
+            // Snapshot taken at initialization (or when ColumnFormatEnabled is set later) holds the
+            // declared column order as the design default for RestoreDefaultFormat and
+            // IsDesignDefault.
             if(ColumnFormatEnabled)
                 SaveDefaultFormat();
         }
@@ -484,7 +491,7 @@ namespace WPFToolkitEx
                 return string.Empty;
 
             XElement XFormat = saveFormat();
-            return XFormat.ToString();
+            return XFormat.ToString(SaveOptions.DisableFormatting);
         }
 
         public void LoadFormat(string format)
@@ -577,7 +584,7 @@ namespace WPFToolkitEx
 
         private XElement saveFormat()
         {
-            XElement element = new XElement("format", SaveOptions.DisableFormatting);
+            XElement element = new XElement("format");
             List<ColumnFormat> columns = getCurrentColumnsFormat(false);
             foreach (ColumnFormat column in columns)
                 element.Add(column.Save());
@@ -613,7 +620,7 @@ namespace WPFToolkitEx
             if (column is DataGridBoundColumn)
             {
                 Binding binding = ((column as DataGridBoundColumn).Binding) as Binding;
-                if (binding != null)
+                if (binding != null && binding.Path != null)
                     return binding.Path.Path;
             }
             else if (column is DataGridComboBoxColumn)
@@ -623,15 +630,15 @@ namespace WPFToolkitEx
                 // "A"+"bc" give the same key.
                 StringBuilder source = new StringBuilder();
                 Binding textBinding = comboColumn.TextBinding as Binding;
-                if (textBinding != null)
+                if (textBinding != null && textBinding.Path != null)
                     source.Append(textBinding.Path.Path);
 
                 Binding selItemBinding = comboColumn.SelectedItemBinding as Binding;
-                if (selItemBinding != null)
+                if (selItemBinding != null && selItemBinding.Path != null)
                     source.Append(selItemBinding.Path.Path);
 
                 Binding selValueBinding = comboColumn.SelectedValueBinding as Binding;
-                if (selValueBinding != null)
+                if (selValueBinding != null && selValueBinding.Path != null)
                     source.Append(selValueBinding.Path.Path);
 
                 return source.ToString();

@@ -6,24 +6,24 @@ namespace WPFToolkitEx
   public static class DataGridColumnExtensions
   {
     /// <summary>
-    /// Returns the path of a plain Binding. Any other binding kind, or a column with no binding,
-    /// gives null.
+    /// Returns the path of a plain Binding. Any other binding kind, a binding with no path, or a
+    /// column with no binding, gives null.
     /// </summary>
     public static string GetColumnBindingPath(this DataGridColumn column)
     {
       if (column is DataGridBoundColumn)
       {
         Binding binding = (column as DataGridBoundColumn).Binding as Binding;
-        if (binding != null) return binding.Path.Path;
+        if (binding != null && binding.Path != null) return binding.Path.Path;
       }
       else if (column is DataGridComboBoxColumn)
       {
         DataGridComboBoxColumn comboColumn = (DataGridComboBoxColumn)column;
         // For combo columns, TextBinding takes precedence over SelectedItemBinding.
         Binding txtBinding = comboColumn.TextBinding as Binding;
-        if (txtBinding != null) return txtBinding.Path.Path;
+        if (txtBinding != null && txtBinding.Path != null) return txtBinding.Path.Path;
         Binding selectBinding = comboColumn.SelectedItemBinding as Binding;
-        if (selectBinding != null) return selectBinding.Path.Path;
+        if (selectBinding != null && selectBinding.Path != null) return selectBinding.Path.Path;
       }
       return null;
     }

@@ -15,6 +15,8 @@ namespace WPFToolkitEx
     const string elementFillerColumnHeader = "PART_FillerColumnHeader";
 
     Panel itemsHost;
+    // Columns holding a GroupID handler, so a Reset that lists no items can still release them.
+    readonly List<object> subscribedColumns = new List<object>();
 
     static DataGridColumnHeaderGroupsPresenter()
     {
@@ -90,12 +92,16 @@ namespace WPFToolkitEx
       DataGrid dataGrid = ParentDataGrid;
       if (dataGrid != null)
       {
-        // The column headers presenter is looked up only once, when the template is applied.
+        // The column headers presenter is looked up each time the template is applied; handlers
+        // from an earlier application are removed first so none is added twice.
+        if (ColumnHeadersPresenter != null)
+          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged -= columnHeadersPresenterIemContainerGenerator_StatusChanged;
         ColumnHeadersPresenter = VisualTree.GetFirstVisualChild<DataGridColumnHeadersPresenter>(ParentDataGrid);
         if (ColumnHeadersPresenter != null)
         {
           ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged += columnHeadersPresenterIemContainerGenerator_StatusChanged;
         }
+        dataGrid.Columns.CollectionChanged -= columns_CollectionChanged;
         dataGrid.Columns.CollectionChanged += columns_CollectionChanged;
         // Groups are built before subscribing to GroupID changes, and the grid gets a reference
         // back to this presenter so it can forward scroll offset changes.
@@ -141,12 +147,17 @@ namespace WPFToolkitEx
       {
         unsubscribeGroupChanged(e.OldItems);
       }
+      else if (e.Action == NotifyCollectionChangedAction.Replace)
+      {
+        unsubscribeGroupChanged(e.OldItems);
+        subscribeGroupChanged(e.NewItems);
+      }
       else if (e.Action == NotifyCollectionChangedAction.Reset)
       {
-        // Reset handling only touches items the event actually carries; any columns not listed
-        // keep their existing subscriptions.
-        if (e.OldItems != null) unsubscribeGroupChanged(e.OldItems);
-        if (e.NewItems != null) subscribeGroupChanged(e.NewItems);
+        // Reset (e.g. Clear) carries no item lists, so every column subscribed so far is released
+        // and the columns now in the grid are subscribed again.
+        unsubscribeGroupChanged(subscribedColumns.ToList());
+        subscribeGroupChanged(ParentDataGrid.Columns);
       }
       this.ItemsSource = BuildHeadersGroup();
     }
@@ -270,6 +281,7 @@ namespace WPFToolkitEx
         // handler, which would rebuild the groups twice.
         dptr.RemoveValueChanged(e, columnGroupIDChanged);
         dptr.AddValueChanged(e, columnGroupIDChanged);
+        if (!subscribedColumns.Contains(e)) subscribedColumns.Add(e);
       }
     }
 
@@ -279,6 +291,7 @@ namespace WPFToolkitEx
       {
         DependencyPropertyDescriptor dptr = DependencyPropertyDescriptor.FromProperty(DataGridColumns.GroupIDProperty, typeof(System.Windows.Controls.DataGridColumn));
         dptr.RemoveValueChanged(e, columnGroupIDChanged);
+        subscribedColumns.Remove(e);
       }
     }
 

@@ -248,9 +248,9 @@ namespace WPFToolkitEx
                         break;
                     case "IsEditable":
                         DataGridHelper.SyncColumnProperty(this, control, ComboBox.IsEditableProperty, DataGridEditColumn.IsEditableProperty);
-                        // The drop-down button follows whether the column has an ItemsSource, not
-                        // the IsEditable value itself.
-                        control.SetCurrentValue(ButtonBox.ShowDropDownButtonProperty, ItemsSource != null);
+                        // The drop-down button follows whether the editor has an ItemsSource (the
+                        // one ApplyItemsSource set, per row), not the IsEditable value itself.
+                        control.SetCurrentValue(ButtonBox.ShowDropDownButtonProperty, control.ItemsSource != null);
                         break;
                     case "ItemsSource":
                         // Uses the cell's DataContext as the data item, matching what

@@ -327,7 +327,9 @@ namespace WPFToolkitEx
 
         private void applyDefaultElementStyle( FrameworkElement element )
         {
-            Style defaultElementStyle = this.GetDefaultElementStyle();
+            // A caller's ElementStyle wins; the built-in style is used only while ElementStyle is
+            // still at its default.
+            Style defaultElementStyle = DataGridHelper.IsDefaultValue( this, ElementStyleProperty ) ? this.GetDefaultElementStyle() : this.ElementStyle;
             if( defaultElementStyle != null )
             {
                 element.Style = defaultElementStyle;

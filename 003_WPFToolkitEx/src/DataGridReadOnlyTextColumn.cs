@@ -28,13 +28,13 @@ namespace WPFToolkitEx
 
         protected override void OnBindingChanged( BindingBase oldBinding, BindingBase newBinding )
         {
-            base.OnBindingChanged( oldBinding, newBinding );
-
-            // Forced to OneWay after the base handles the change, so the source is never written
-            // back.
+            // Forced to OneWay before the base applies the binding to cells, which seals it, so
+            // the source is never written back.
             var binding = newBinding as Binding;
             if( binding != null )
                 binding.Mode = BindingMode.OneWay;
+
+            base.OnBindingChanged( oldBinding, newBinding );
         }
 
         private void applyStyle( FrameworkElement fe )

@@ -37,10 +37,10 @@ namespace WPFToolkitEx
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      if (value == null)
+      if (value == null || value as string == "")
       {
-        // Null cannot be stored in a value type, so it becomes that type's default, for example 0
-        // for int.
+        // Null or an empty edit cannot be stored in a value type, so it becomes that type's
+        // default, for example 0 for int.
         if (targetType.IsValueType) return Activator.CreateInstance(targetType);
       }
       return value;

@@ -63,10 +63,10 @@ namespace WPFToolkitEx
                                                                                                     (obj, args) =>
                                                                                                     {
                                                                                                         DetailsPanel panel = (DetailsPanel)obj;
-                                                                                                        // setDetailsState only changes row heights when the
-                                                                                                        // new value differs from the current property, so
-                                                                                                        // this re-entry from its own assignment is a no-op.
-                                                                                                        panel.setDetailsState((bool)args.NewValue, false);
+                                                                                                        // Applies the row heights for a value set from code or
+                                                                                                        // a binding; while the splitter is dragged the heights
+                                                                                                        // stay as the drag set them.
+                                                                                                        panel.setDetailsState((bool)args.NewValue, panel.gridSplitter != null && panel.gridSplitter.IsDragging);
                                                                                                     }));
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace WPFToolkitEx
                                                                                                                            // template is applied; before that the value is
                                                                                                                            // picked up by setDetailsHeader in OnApplyTemplate.
                                                                                                                            if (panel.detailsHeader != null)
-                                                                                                                               panel.detailsHeader.Text = args.NewValue as string;
+                                                                                                                               panel.setDetailsHeader();
                                                                                                                        }));
 
         /// <summary>
@@ -302,9 +302,9 @@ namespace WPFToolkitEx
             setDetailsContent(DetailsContent);
             setContent(Content);
             setDetailsHeader();
-            // Passing false only collapses when the panel is currently expanded; if
-            // DetailsPanelIsExpanded was false nothing changes.
-            setDetailsState(false);
+            // Applies the row heights of the current state, so a panel declared expanded stays
+            // expanded.
+            setDetailsState(DetailsPanelIsExpanded);
         }
 
         private void setDetailsContent(UIElement detailsContent)
@@ -416,27 +416,29 @@ namespace WPFToolkitEx
 
         private void setDetailsState(bool expandDetails, bool draggedMode = false)
         {
-            // Acts only on an actual change of state; asking for the current state does nothing,
-            // which keeps the property callback from looping.
-            if (expandDetails && !DetailsPanelIsExpanded)
+            // Applies the row heights even for the current state, so a value set through the
+            // property or a newly applied template is shown; the rows exist only after the
+            // template is applied.
+            if (expandDetails)
             {
-                if (!draggedMode)
+                if (!draggedMode && contentRow != null && detailsRow != null)
                 {
                     contentRow.Height = expandedContentHeight;
                     detailsRow.Height = ExpandedLevel;
                 }
-                // Setting the property last re-enters through its callback, where the state
-                // already matches and nothing is done.
-                DetailsPanelIsExpanded = true;
+                // Setting the property last re-enters through its callback only on a change, and
+                // that call sets the same value, so it stops there. SetCurrentValue keeps a
+                // binding on the property.
+                SetCurrentValue(DetailsPanelIsExpandedProperty, true);
             }
-            else if (!expandDetails && DetailsPanelIsExpanded)
+            else
             {
-                if (!draggedMode)
+                if (!draggedMode && contentRow != null && detailsRow != null)
                 {
                     contentRow.Height = collapsedContentHeight;
                     detailsRow.Height = CollapsedLevel;
                 }
-                DetailsPanelIsExpanded = false;
+                SetCurrentValue(DetailsPanelIsExpandedProperty, false);
             }
         }
 

@@ -37,9 +37,9 @@ namespace WPFToolkitEx
                                                                                                     (obj, args) =>
                                                                                                     {
                                                                                                         ExpandPanel panel = (ExpandPanel)obj;
-                                                                                                        // setState assigns IsExpanded itself, so this
-                                                                                                        // callback runs again with the same value and raises
-                                                                                                        // StateChanged a second time for that change.
+                                                                                                        // setState assigns IsExpanded the value it already
+                                                                                                        // has, so this callback does not run again and
+                                                                                                        // StateChanged is raised once for the change.
                                                                                                         panel.setState((bool)args.NewValue);
                                                                                                     }));
         
@@ -212,11 +212,11 @@ namespace WPFToolkitEx
 
         private void separatorBorder_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // The toggle button is set to the opposite of the new state, so checked means
-            // collapsed when the separator is clicked.
+            // The toggle button follows the new state, so checked means expanded as it does
+            // when the button itself is clicked.
             IsExpanded = !IsExpanded;
             if (toggleButton != null)
-                toggleButton.IsChecked = !IsExpanded;
+                toggleButton.IsChecked = IsExpanded;
         }
 
         private void setContent(UIElement content)
@@ -240,7 +240,8 @@ namespace WPFToolkitEx
 
         private void expandButton_Click(object sender, RoutedEventArgs e)
         {
-            setState(!IsExpanded);
+            // Set through the property, whose callback calls setState once.
+            IsExpanded = !IsExpanded;
         }
 
         private void setState(bool expand)

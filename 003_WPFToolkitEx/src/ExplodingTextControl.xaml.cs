@@ -90,7 +90,8 @@ namespace WPFToolkitEx {
         }
 
         void RecreateStoryboardsIfDirty() {
-            if (deferredPropertyChanged)
+            // Also builds them when they were never built, as when Text was never set.
+            if (deferredPropertyChanged || implodeStoryboard == null)
                 CreateStoryboardsFromText ();
         }
 

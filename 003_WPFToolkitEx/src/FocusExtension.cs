@@ -20,12 +20,14 @@ namespace WPFToolkitEx {
         }
 
         /// <summary>
-        /// Each change builds a new behaviour that waits for Loaded. A value set after the element
-        /// has loaded therefore acts only on a later Loaded.
+        /// Each change builds a new behaviour that waits for Loaded, and the previous behaviour is
+        /// detached. A value set after the element has loaded therefore acts only on a later Loaded.
         /// </summary>
         private static void focusOnLoadPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
             var element = d as FrameworkElement;
             if (element != null) {
+                var previous = element.GetValue(FocusOnLoadBehaviourProperty) as FocusOnLoadPropertyBehaviour;
+                if (previous != null) element.Loaded -= previous.element_Loaded;
                 var behaviour = new FocusOnLoadPropertyBehaviour(element, (bool) e.NewValue);
                 element.SetValue(FocusOnLoadBehaviourProperty, behaviour);
             }
@@ -48,7 +50,7 @@ namespace WPFToolkitEx {
             this.element.Loaded += element_Loaded;
         }
 
-        void element_Loaded(object sender, RoutedEventArgs e) {
+        internal void element_Loaded(object sender, RoutedEventArgs e) {
             if (focusOnLoad) {
                 var element = sender as FrameworkElement;
                 Keyboard.Focus(element);

@@ -39,8 +39,9 @@ namespace WPFToolkitEx
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (value is bool)
-                return (bool)value ? Visibility.Visible : IsHidden ? Visibility.Hidden : Visibility.Collapsed;
+            // Visible maps back to the opposite of TriggerValue; Hidden or Collapsed to TriggerValue.
+            if (value is Visibility)
+                return (Visibility)value == Visibility.Visible ? !TriggerValue : TriggerValue;
             return DependencyProperty.UnsetValue;
         }
     }

@@ -190,7 +190,8 @@ namespace WPFToolkitEx
         // the DataGridRow get the event so the DataGridRow does not capture the mouse.
         void cell_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (setDataGridRowSelection(sender as DataGridCell))
+            // Only the left button toggles selection, so other buttons (e.g. a context menu) pass.
+            if (e.ChangedButton == MouseButton.Left && setDataGridRowSelection(sender as DataGridCell))
                 e.Handled = true;
         }
 

@@ -99,7 +99,9 @@ namespace WPFToolkitEx
     {
       get
       {
-        return _richTextBox.Document;
+        if( _richTextBox != null )
+          return _richTextBox.Document;
+        return null;
       }
     }
 
@@ -163,7 +165,7 @@ namespace WPFToolkitEx
 
     public void FindAndReplace( string find, string replace )
     {
-      if( _richTextBox == null )
+      if( _richTextBox == null || string.IsNullOrEmpty( find ) )
         return;
 
       var start = _richTextBox.Document.ContentStart;
@@ -174,13 +176,17 @@ namespace WPFToolkitEx
         var content = position.GetTextInRun( LogicalDirection.Forward );
         if( !string.IsNullOrWhiteSpace( content ) )
         {
-          var index = content.IndexOf( find, StringComparison.InvariantCultureIgnoreCase ); ;
-          if( index == -1 )
-            continue;
-          var findStart = position.GetPositionAtOffset( index, LogicalDirection.Forward );
-          var findEnd = findStart.GetPositionAtOffset( find.Length, LogicalDirection.Forward );
-          var findRange = new TextRange( findStart, findEnd );
-          findRange.Text = replace;
+          var index = content.LastIndexOf( find, StringComparison.InvariantCultureIgnoreCase ); ;
+          while( index != -1 )
+          {
+            var findStart = position.GetPositionAtOffset( index, LogicalDirection.Forward );
+            var findEnd = findStart.GetPositionAtOffset( find.Length, LogicalDirection.Forward );
+            var findRange = new TextRange( findStart, findEnd );
+            findRange.Text = replace;
+            // Every match in the run is replaced, from the last one back, so the offsets of the
+            // earlier ones stay valid.
+            index = index == 0 ? -1 : content.LastIndexOf( find, index - 1, StringComparison.InvariantCultureIgnoreCase );
+          }
         }
       }
     }
@@ -411,7 +417,10 @@ namespace WPFToolkitEx
             var link = new Hyperlink( _richTextBox.Selection.Start, _richTextBox.Selection.End );
             link.IsEnabled = true;
             link.NavigateUri = new Uri( window.URL, UriKind.RelativeOrAbsolute );
-            link.Inlines.Add( string.IsNullOrEmpty( window.Text ) ? window.URL : window.Text );
+            // Selected text becomes the link's text; the caption or URL is added only when
+            // nothing was selected.
+            if( new TextRange( link.ContentStart, link.ContentEnd ).IsEmpty )
+              link.Inlines.Add( string.IsNullOrEmpty( window.Text ) ? window.URL : window.Text );
             link.RequestNavigate += new RequestNavigateEventHandler( link_RequestNavigate );
             link.ForceCursor = true;
             link.ToolTip = "Press CTRL + Left Mouse Button to navigate the link";

@@ -104,6 +104,8 @@ namespace WPFToolkitEx
     {
       if( string.IsNullOrEmpty( Text ) || displayTextBlock == null )
       {
+        if( displayTextBlock != null )
+          displayTextBlock.Inlines.Clear();
         base.OnRender( drawingContext );
         return;
       }

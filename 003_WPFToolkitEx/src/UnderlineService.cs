@@ -109,7 +109,12 @@ namespace WPFToolkitEx
     { 
       if (control != null)
       {
-        if (!control.IsLoaded) control.Loaded += control_Loaded;
+        if (!control.IsLoaded)
+        {
+          // Removed first so a second check before loading leaves one handler.
+          control.Loaded -= control_Loaded;
+          control.Loaded += control_Loaded;
+        }
         if (control.IsLoaded)
         {
           control.Loaded -= control_Loaded;
@@ -143,6 +148,8 @@ namespace WPFToolkitEx
       AdornerLayer layer = AdornerLayer.GetAdornerLayer(control);
       if (layer != null)
       {
+        // The adorner of an earlier check is removed first, so only one line is drawn.
+        removeUnderline(control);
         // The brush and the thickness of 1 are taken when the adorner is made.
         layer.Add(new UnderlineAdorner(control, (Brush)GetUnderlineBrush(control), 1));
       }
