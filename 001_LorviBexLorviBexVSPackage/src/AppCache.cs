@@ -25,8 +25,8 @@ namespace LorviBex.LorviBex_VSPackage
         private readonly List<Company> companies;
         private List<SystemSetting> systemSettings;
         /// <summary>
-        /// Holds the last server fingerprint per list. All three lists write to it under separate
-        /// locks, so it has its own lock in hashesLock.
+        /// Holds the last server fingerprint per list. All three lists write to it and to
+        /// flagsLoaded under separate locks, so both are guarded by their own lock, hashesLock.
         /// </summary>
         private readonly Dictionary<object, string> hashes;
         private readonly object hashesLock;
@@ -77,18 +77,24 @@ namespace LorviBex.LorviBex_VSPackage
         }
         private bool isLoaded(object objectCode)
         {
-            bool flagValue;
-            if (this.flagsLoaded.TryGetValue(objectCode, out flagValue))
-                return flagValue;
+            lock (this.hashesLock)
+            {
+                bool flagValue;
+                if (this.flagsLoaded.TryGetValue(objectCode, out flagValue))
+                    return flagValue;
 
-            return false;
+                return false;
+            }
         }
         private void saveFlagLoaded(object objectCode, bool flagLoaded)
         {
-            if (this.flagsLoaded.ContainsKey(objectCode))
-                this.flagsLoaded[objectCode] = flagLoaded;
-            else
-                this.flagsLoaded.Add(objectCode, flagLoaded);
+            lock (this.hashesLock)
+            {
+                if (this.flagsLoaded.ContainsKey(objectCode))
+                    this.flagsLoaded[objectCode] = flagLoaded;
+                else
+                    this.flagsLoaded.Add(objectCode, flagLoaded);
+            }
         }
 
         #endregion

@@ -116,9 +116,18 @@ namespace LorviBex.LorviBex_VSPackage
         {
             // The credentials are stored before the LorviBexService property is read, because
             // getLorviBexService reads them when it builds the first client and throws if either
-            // is null or empty.
-            this.userName = userName;
-            this.password = password;
+            // is null or empty. A client built with other credentials is dropped, so the property
+            // builds a new one with these.
+            lock (lbLock)
+            {
+                if (lorviBexService != null && (this.userName != userName || this.password != password))
+                {
+                    lorviBexService.Abort();
+                    lorviBexService = null;
+                }
+                this.userName = userName;
+                this.password = password;
+            }
             // login receives the client that the property has just opened. For a first client
             // openNew is false, so this is the only login performed on it.
             return login(LorviBexService);
@@ -213,8 +222,8 @@ namespace LorviBex.LorviBex_VSPackage
                     #region Check User and Password
                     // Credentials are checked only when a new client has to be built. Any service
                     // call made before Login(userName, password) has stored them throws here. A
-                    // client that already exists keeps the credentials it was created with, even
-                    // if Login is later called with different ones.
+                    // client keeps the credentials it was created with; Login with different ones
+                    // drops it, so the next one is built here with the new ones.
                     if (string.IsNullOrEmpty(this.userName))
                     {
                         throw new Exception("No username was provided to connect to the service");

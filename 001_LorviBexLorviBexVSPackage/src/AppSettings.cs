@@ -6,7 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Security.AccessControl;
+using System.Security.Cryptography;
 using System.Security.Principal;
+using System.Text;
 using System.Windows;
 using System.Windows.Media;
 using System.Xml.Linq;
@@ -282,13 +284,15 @@ namespace LorviBex.LorviBex_VSPackage
             else if (type == typeof(Size))
             {
                 var parts = settingValue.Split(';');
-                if (parts.Length != 2)
+                double width, height;
+                // Anything but an invariant "width;height" pair of non-negative numbers reads as
+                // Size.Empty.
+                if (parts.Length != 2 || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out width)
+                    || !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out height) || width < 0 || height < 0)
                 {
                     value = Size.Empty;
-                    return false;
+                    return true;
                 }
-                int width = int.Parse(parts[0]);
-                int height = int.Parse(parts[1]);
 
                 var size = new Size(width, height);
                 value = size;
@@ -326,7 +330,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         public void AddValue(string name, Size size)
         {
-            AddValue(name, string.Format("{0};{1}", size.Width, size.Height));
+            AddValue(name, string.Format(CultureInfo.InvariantCulture, "{0};{1}", size.Width, size.Height));
         }
         public void AddValue(string name, GridLength gridLength)
         {
@@ -368,14 +372,39 @@ namespace LorviBex.LorviBex_VSPackage
         {
             var xml = getOrCreateSettingsXml();
             updateOrCreateTag(xml, "username", username);
-            updateOrCreateTag(xml, "password", password);
+            updateOrCreateTag(xml, "password", Protect(password));
             saveSettingsXml(xml);
         }
         public void GetStoredUsernameAndPassword(out string username, out string password)
         {
             var xml = getOrCreateSettingsXml();
             username = getTagValue(xml, "username");
-            password = getTagValue(xml, "password");
+            password = Unprotect(getTagValue(xml, "password"));
+        }
+        /// <summary>
+        /// Encrypts a secret for the current Windows user (DPAPI) before it is stored.
+        /// </summary>
+        internal static string Protect(string secret)
+        {
+            if (string.IsNullOrEmpty(secret))
+                return secret;
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(secret), null, DataProtectionScope.CurrentUser));
+        }
+        /// <summary>
+        /// Reverses Protect. A value stored in plain text by an earlier version is returned as it is.
+        /// </summary>
+        internal static string Unprotect(string stored)
+        {
+            if (string.IsNullOrEmpty(stored))
+                return stored;
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+            {
+                return stored;
+            }
         }
         public void SaveSettings()
         {

@@ -80,6 +80,10 @@ namespace LorviBex.LorviBex_VSPackage
             {
                 return selectCommand ?? (selectCommand = new RelayCommand(() =>
                 {
+                    // The view binds the grid's selected row to Entities.Current.
+                    selectedContacts.Clear();
+                    if (Entities.Current != null)
+                        selectedContacts.Add(Entities.Current);
                     RaiseViewCloseRequest(true);
                 }));
             }

@@ -969,8 +969,8 @@ namespace LorviBex.LorviBex_VSPackage
         /// <summary>
         /// A true state skips both the filter check and change suppression; RefreshCommand and
         /// OnLoaded pass it. Any other call loads only when the filter's ManualConfirmationRequired
-        /// is set. Otherwise the list is emptied and a prompt is shown. Inside a beginChanges block
-        /// the request is only recorded in refreshRequired.
+        /// is not set. Otherwise the list is emptied and a prompt is shown. Inside a beginChanges
+        /// block the request is only recorded in refreshRequired.
         /// </summary>
         protected override void RefreshEntities(object state = null)
         {
@@ -979,7 +979,7 @@ namespace LorviBex.LorviBex_VSPackage
                 base.RefreshEntities(state);
                 return;
             }
-            if (!filter.ManualConfirmationRequired)
+            if (filter.ManualConfirmationRequired)
             {
                 Entities.Clear();
                 ItemsComment = "Please specify filter criteria and press Refresh button";
@@ -1072,7 +1072,8 @@ namespace LorviBex.LorviBex_VSPackage
                     if (force)
                     {
                         worklistsHash = null;
-                        AppModel.Instance.GetWorklists(ref worklistsHash, out result, filter);
+                        if (!AppModel.Instance.GetWorklists(ref worklistsHash, out result, filter))
+                            return;
                     }
                     else
                         operationResult = AppModel.Instance.GetWorklistsUsingHash(filter, ref worklistsHash, out result);
@@ -1445,9 +1446,9 @@ namespace LorviBex.LorviBex_VSPackage
                 filter.IncludeSubProjects = true;
             }
 
-            // Requires a signed-in contact when no project is set.
+            // With no project and no signed-in contact (after a sign-out) it stays null.
             if (filter.ProjectID == null && filter.RootProjectID == null)
-                filter.RelevantProjectsToContactID = AppModel.Instance.CurrentContact.ContactID;
+                filter.RelevantProjectsToContactID = AppModel.Instance.CurrentContact?.ContactID;
             else
                 filter.RelevantProjectsToContactID = null;
 
@@ -1728,9 +1729,15 @@ namespace LorviBex.LorviBex_VSPackage
             return project.ProjectID;
         }
 
+        /// <summary>
+        /// A subproject's root is the project named by its RootProjectID; a root project has none.
+        /// </summary>
         public Project GetCurrentRootProject()
         {
-            return Project;
+            var project = Project;
+            if (project != null && project.RootProjectID.HasValue)
+                return AppCache.Instance.GetProjectByID(project.RootProjectID.Value, EntityRetrieveMode.LocalPriority);
+            return project;
         }
     }
 }

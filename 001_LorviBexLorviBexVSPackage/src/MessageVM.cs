@@ -191,11 +191,11 @@ namespace LorviBex.LorviBex_VSPackage
         /// </summary>
         private ItemUpdate getItemUpdate()
         {
-            var itemUpdate = new ItemUpdate();
+            var itemUpdate = new ItemUpdate { AssignToContactID = Item.AssignedToContactID, ItemStatus = Item.Status };
 
             var assignContact = this.AssignedToUsers.Current;
-            // A null selection leaves the field at its default, so it counts as a change unless
-            // the item's value equals that default.
+            // A null selection leaves the field at the item's own value, so it counts as no
+            // change.
             if (assignContact != null)
             {
                 itemUpdate.AssignToContactID = assignContact.ContactID;

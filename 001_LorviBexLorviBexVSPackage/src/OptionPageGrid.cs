@@ -69,5 +69,28 @@ namespace LorviBex.LorviBex_VSPackage
             }
         }
 
+        /// <summary>
+        /// The password goes to the settings store encrypted for the current Windows user (DPAPI);
+        /// the Password property keeps the plain text for the grid and the DTE properties.
+        /// </summary>
+        public override void SaveSettingsToStorage()
+        {
+            var plain = password;
+            password = AppSettings.Protect(plain);
+            try
+            {
+                base.SaveSettingsToStorage();
+            }
+            finally
+            {
+                password = plain;
+            }
+        }
+
+        public override void LoadSettingsFromStorage()
+        {
+            base.LoadSettingsFromStorage();
+            password = AppSettings.Unprotect(password);
+        }
     }
 }
