@@ -42,8 +42,6 @@ namespace RichLogger.LoggerService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string UserNameField;
 
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
-        
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
                 return this.extensionDataField;
@@ -183,29 +181,10 @@ namespace RichLogger.LoggerService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
-                do {
-                    propertyChanged2 = propertyChanged1;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChanged2, value)));
-                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, propertyChanged3, propertyChanged2);
-                } while ((propertyChanged1 != propertyChanged2));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
-                do {
-                    propertyChanged2 = propertyChanged1;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChanged2, value)));
-                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, propertyChanged3, propertyChanged2);
-                } while ((propertyChanged1 != propertyChanged2));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         private void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
