@@ -47,7 +47,7 @@ namespace RichLogger
         private object filesLock = new object();
         private object serviceLock = new object();
 
-        private bool waStarted;
+        private bool wasStarted;
 
         private bool exit;
         private bool isNotSentEvents;
@@ -77,12 +77,12 @@ namespace RichLogger
 
         public void Start()
         {
-            if (waStarted)
+            if (wasStarted)
             {
                 throw new InvalidOperationException("You can start daemon only once!");
             }
 
-            waStarted = true;
+            wasStarted = true;
             exit = false;
 
             // Created signalled so that files left from an earlier run are resent as soon as the
@@ -272,39 +272,37 @@ namespace RichLogger
 
         private bool readLoggingEvent(string fileName, out LoggingEvent loggingEvent)
         {
+            loggingEvent = default(LoggingEvent);
+            if (!(File.Exists(fileName)))
             {
-                loggingEvent = default(LoggingEvent);
-                if (!(File.Exists(fileName)))
-                {
-                    return false;
-                }
-
-                try
-                {
-                    using (FileStream fs = new FileStream(fileName, FileMode.Open))
-                    using (XmlReader reader = XmlReader.Create(fs, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
-                    {
-                        XmlSerializer serializer = new XmlSerializer(typeof(LoggingEvent));
-
-                        loggingEvent = (LoggingEvent)serializer.Deserialize(reader);
-                        return true;
-                    }
-                }
-                catch (IOException)
-                {
-                    //ignored
-                }
-                catch (SerializationException)
-                {
-                    // An unreadable file can never be sent; removed so it does not hold up the passes.
-                    removeLogFile(fileName);
-                }
-                catch (InvalidOperationException)
-                {
-                    removeLogFile(fileName);
-                }
                 return false;
             }
+
+            try
+            {
+                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                using (XmlReader reader = XmlReader.Create(fs, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(LoggingEvent));
+
+                    loggingEvent = (LoggingEvent)serializer.Deserialize(reader);
+                    return true;
+                }
+            }
+            catch (IOException)
+            {
+                //ignored
+            }
+            catch (SerializationException)
+            {
+                // An unreadable file can never be sent; removed so it does not hold up the passes.
+                removeLogFile(fileName);
+            }
+            catch (InvalidOperationException)
+            {
+                removeLogFile(fileName);
+            }
+            return false;
         }
 
         private bool removeLogFile(string fileName)
