@@ -130,16 +130,16 @@ namespace LorviBex.LorviBex_VSPackage
                 List<Contact> newObjects;
                 // dbHash is passed by ref, so after the call it holds the fingerprint the server
                 // returned. That value is what gets stored below.
-                var serverResults = AppModel.Instance.GetUsersForAppCache(ref dbHash, out newObjects);
+                var serverResult = AppModel.Instance.GetUsersForAppCache(ref dbHash, out newObjects);
 
                 // The loaded flag and stored fingerprint are left as they were, and the cached
                 // list is returned unchanged.
-                if (serverResults.ResultCode == LorviBexResultCodes.NoChanges)
+                if (serverResult.ResultCode == LorviBexResultCodes.NoChanges)
                     return this.contacts.ToList();
 
                 // Throwing here leaves the list, flag and fingerprint untouched.
-                if (serverResults.ResultCode != LorviBexResultCodes.Success)
-                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResults.ResultCode));
+                if (serverResult.ResultCode != LorviBexResultCodes.Success)
+                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResult.ResultCode));
 
                 this.saveFlagLoaded(this.contacts, true);
                 this.saveHash(this.contacts, dbHash);
@@ -168,7 +168,7 @@ namespace LorviBex.LorviBex_VSPackage
 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Contact> finfExisitng = null;
+                    Predicate<Contact> findExisting = null;
                     Contact retValue = null;
 
                     // Look in the cache for the user
@@ -186,7 +186,7 @@ namespace LorviBex.LorviBex_VSPackage
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.contacts.RemoveAll(finfExisitng ?? (finfExisitng = delegate(Contact p) { return p.ContactID == retValue.ContactID; }));
+                            this.contacts.RemoveAll(findExisting ?? (findExisting = delegate(Contact p) { return p.ContactID == retValue.ContactID; }));
                             this.contacts.Add(retValue);
                         }
                     }
@@ -226,13 +226,13 @@ namespace LorviBex.LorviBex_VSPackage
                     dbHash = this.getHash(this.projects);
 
                 List<Project> newObjects;
-                var serverResults = AppModel.Instance.GetProjectForAppCache(ref dbHash, out newObjects);
+                var serverResult = AppModel.Instance.GetProjectForAppCache(ref dbHash, out newObjects);
 
-                if (serverResults.ResultCode == LorviBexResultCodes.NoChanges)
+                if (serverResult.ResultCode == LorviBexResultCodes.NoChanges)
                     return this.projects.ToList();
 
-                if (serverResults.ResultCode != LorviBexResultCodes.Success)
-                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResults.ResultCode));
+                if (serverResult.ResultCode != LorviBexResultCodes.Success)
+                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResult.ResultCode));
 
                 this.saveFlagLoaded(this.projects, true);
                 this.saveHash(this.projects, dbHash);
@@ -261,7 +261,7 @@ namespace LorviBex.LorviBex_VSPackage
                 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Project> finfExisitng = null;
+                    Predicate<Project> findExisting = null;
                     Project retValue = null;
 
                     // Look in the cache for the project
@@ -277,7 +277,7 @@ namespace LorviBex.LorviBex_VSPackage
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.projects.RemoveAll(finfExisitng ?? (finfExisitng = delegate(Project p) { return p.ProjectID == retValue.ProjectID; }));
+                            this.projects.RemoveAll(findExisting ?? (findExisting = delegate(Project p) { return p.ProjectID == retValue.ProjectID; }));
                             this.projects.Add(retValue);
                         }
                     }
@@ -291,13 +291,13 @@ namespace LorviBex.LorviBex_VSPackage
 
         #endregion
 
-        #region  Comapnies
+        #region  Companies
 
         /// <summary>
         /// Same flow as GetProjects: a reload replaces the whole company list, including companies
         /// added by GetCompanyByID.
         /// </summary>
-        public List<Company> GetComapanies(CollectionRetrieveMode retrieveMode)
+        public List<Company> GetCompanies(CollectionRetrieveMode retrieveMode)
         {
             lock (this.companies)
             {
@@ -317,13 +317,13 @@ namespace LorviBex.LorviBex_VSPackage
                     dbHash = this.getHash(this.companies);
 
                 List<Company> newObjects;
-                var serverResults = AppModel.Instance.GetCompaniesForAppCache(ref dbHash, out newObjects);
+                var serverResult = AppModel.Instance.GetCompaniesForAppCache(ref dbHash, out newObjects);
 
-                if (serverResults.ResultCode == LorviBexResultCodes.NoChanges)
+                if (serverResult.ResultCode == LorviBexResultCodes.NoChanges)
                     return this.companies.ToList();
 
-                if (serverResults.ResultCode != LorviBexResultCodes.Success)
-                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResults.ResultCode));
+                if (serverResult.ResultCode != LorviBexResultCodes.Success)
+                    throw new Exception(string.Format("The status code ({0}) returned from the server was not successful", serverResult.ResultCode));
 
                 this.saveFlagLoaded(this.companies, true);
                 this.saveHash(this.companies, dbHash);
@@ -339,34 +339,34 @@ namespace LorviBex.LorviBex_VSPackage
         /// Same lookup rules as GetContactByID; a server miss returns null and leaves the cache as
         /// it was.
         /// </summary>
-        public Company GetCompanyByID(int comapnyID, EntityRetrieveMode retrieveMode)
+        public Company GetCompanyByID(int companyID, EntityRetrieveMode retrieveMode)
         {
             lock (this.companies)
             {
                 if (retrieveMode == EntityRetrieveMode.LocalOnly)
                 {
-                    return this.companies.FirstOrDefault(p => p.CompanyID == comapnyID);
+                    return this.companies.FirstOrDefault(p => p.CompanyID == companyID);
                 }
 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Company> finfExisitng = null;
+                    Predicate<Company> findExisting = null;
                     Company retValue = null;
 
                     // Look in the cache for the company
                     if (retrieveMode == EntityRetrieveMode.LocalPriority)
-                        retValue = this.companies.FirstOrDefault(p => p.CompanyID == comapnyID);
+                        retValue = this.companies.FirstOrDefault(p => p.CompanyID == companyID);
 
                     //  Look on the back-end for the company
                     if (retValue == null)
                     {
-                        if (AppModel.Instance.GetCompanyByID(out retValue, comapnyID) == false)
+                        if (AppModel.Instance.GetCompanyByID(out retValue, companyID) == false)
                             retValue = null;
 
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.companies.RemoveAll(finfExisitng ?? (finfExisitng = delegate(Company p) { return p.CompanyID == retValue.CompanyID; }));
+                            this.companies.RemoveAll(findExisting ?? (findExisting = delegate(Company p) { return p.CompanyID == retValue.CompanyID; }));
                             this.companies.Add(retValue);
                         }
                     }
