@@ -61,7 +61,7 @@ namespace LorviBex.LorviBex_VSPackage
 
             itemStatusFilter = "Todo";
 
-            showItemsAssgnedToMe = true;
+            showItemsAssignedToMe = true;
             setAssignToContactIDFilter();
 
             showCodeTasksOnly = true;
@@ -149,22 +149,22 @@ namespace LorviBex.LorviBex_VSPackage
 
         public ItemFilter Filter { get { return filter; } }
 
-        public bool ShowItemsAssgnedToMe
+        public bool ShowItemsAssignedToMe
         {
-            get { return showItemsAssgnedToMe; }
+            get { return showItemsAssignedToMe; }
             private set
             {
-                if (showItemsAssgnedToMe != value)
+                if (showItemsAssignedToMe != value)
                 {
-                    showItemsAssgnedToMe = value;
-                    OnPropertyChanged("ShowItemsAssgnedToMe");
+                    showItemsAssignedToMe = value;
+                    OnPropertyChanged("ShowItemsAssignedToMe");
 
                     setAssignToContactIDFilter();
                     RefreshEntities();
                 }
             }
         }
-        private bool showItemsAssgnedToMe;
+        private bool showItemsAssignedToMe;
 
         public bool ShowCodeTasksOnly
         {
@@ -1530,13 +1530,13 @@ namespace LorviBex.LorviBex_VSPackage
 
         /// <summary>
         /// Returns true only when the assignee filter changed, so callers refresh only then. With
-        /// ShowItemsAssgnedToMe on and a contact signed in, the selected contact is ignored. "All
+        /// ShowItemsAssignedToMe on and a contact signed in, the selected contact is ignored. "All
         /// Contacts" maps to null, meaning any assignee.
         /// </summary>
         private bool setAssignToContactIDFilter()
         {
             int? contactID;
-            if (showItemsAssgnedToMe && AppModel.Instance.CurrentContact != null)
+            if (showItemsAssignedToMe && AppModel.Instance.CurrentContact != null)
                 contactID = AppModel.Instance.CurrentContact.ContactID;
             else
                 contactID = getCurrentContactID();
@@ -1590,7 +1590,7 @@ namespace LorviBex.LorviBex_VSPackage
             ShowTfsOnly = ((itemFilter.TFS != null) && (itemFilter.TFS == true));
 
             // Switched off first so that the contact chosen next drives the assignee filter.
-            ShowItemsAssgnedToMe = false;
+            ShowItemsAssignedToMe = false;
             if (itemFilter.AssignedToContactID != null)
                 contacts.Current = contacts.FirstOrDefault(c => (c.ContactID == itemFilter.AssignedToContactID));
             else
