@@ -34,7 +34,7 @@ namespace LorviBex.LorviBex_VSPackage
             base.IsAsyncLoading = true;
 
             ItemFilter filter = new ItemFilter();
-            // Must exist before setCodeTasksFilterFilter clears and refills it.
+            // Must exist before setCodeTasksFilter clears and refills it.
             filter.ItemTypes = new List<ItemTypes>();
             this.filter = filter;
 
@@ -65,7 +65,7 @@ namespace LorviBex.LorviBex_VSPackage
             setAssignToContactIDFilter();
 
             showCodeTasksOnly = true;
-            setCodeTasksFilterFilter();
+            setCodeTasksFilter();
 
             showArchived = false;
             setShowArchivedFilter();
@@ -176,7 +176,7 @@ namespace LorviBex.LorviBex_VSPackage
                     showCodeTasksOnly = value;
                     OnPropertyChanged("ShowCodeTasksOnly");
 
-                    setCodeTasksFilterFilter();
+                    setCodeTasksFilter();
                     RefreshEntities();
                 }
             }
@@ -1564,7 +1564,7 @@ namespace LorviBex.LorviBex_VSPackage
             }
         }
 
-        private void setCodeTasksFilterFilter()
+        private void setCodeTasksFilter()
         {
             filter.ItemTypes.Clear();
             if (showCodeTasksOnly)
