@@ -510,12 +510,12 @@ namespace LorviBex.LorviBex_VSPackage
                             var newStatus = vm.Entities.Current.Value;
                             // Items already at the new status are left out. With none left there
                             // is no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.Status != newStatus)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.SetItemStatus(selectedItems, newStatus))
+                            if (selectedItemIDs.Any() && AppModel.Instance.SetItemStatus(selectedItemIDs, newStatus))
                                 RefreshEntities();
                         }
                     }
@@ -566,12 +566,12 @@ namespace LorviBex.LorviBex_VSPackage
                         {
                             // Items already assigned to this contact are left out. With none left
                             // there is no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.AssignedToContactID != assignToContact.ContactID)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.AssignTo(selectedItems, assignToContact.ContactID))
+                            if (selectedItemIDs.Any() && AppModel.Instance.AssignTo(selectedItemIDs, assignToContact.ContactID))
                                 RefreshEntities();
                         }
                     }
@@ -630,12 +630,12 @@ namespace LorviBex.LorviBex_VSPackage
                             var newWorklistID = vm.Entities.Current.WorklistID;
                             // Items already in this worklist are left out. With none left there is
                             // no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.WorklistID != newWorklistID)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.SetWorklist(selectedItems, newWorklistID))
+                            if (selectedItemIDs.Any() && AppModel.Instance.SetWorklist(selectedItemIDs, newWorklistID))
                                 RefreshEntities();
                         }
                     }
