@@ -1050,11 +1050,11 @@ namespace LorviBex.LorviBex_VSPackage
         {
             try
             {
-                var currentProject = GetCurrentRootProjectID();
+                var rootProjectID = GetCurrentRootProjectID();
                 // The hash belongs to the last project loaded. Clearing it on a project switch
                 // keeps a NoChanges answer from standing for another project's list.
                 // DeleteWorklistCommand relies on this by nulling worklistsLoadedForProjectID.
-                if (currentProject == null || currentProject != worklistsLoadedForProjectID)
+                if (rootProjectID == null || rootProjectID != worklistsLoadedForProjectID)
                     worklistsHash = null;
 
                 var filter = new WorklistFilter();
@@ -1101,9 +1101,9 @@ namespace LorviBex.LorviBex_VSPackage
                 result.Insert(0, worklistAll);
 
                 List<UnreadTotal> totals;
-                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, currentProject, null);
+                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, rootProjectID, null);
 
-                setUnreadCountForWorklists(result, currentProject, totals);
+                setUnreadCountForWorklists(result, rootProjectID, totals);
 
                 worklists.Refill(result, true);
 
@@ -1128,7 +1128,7 @@ namespace LorviBex.LorviBex_VSPackage
 
                 // Recorded only after a successful refill. setUnreadCounts and
                 // getProjectWorklistsIfLoaded use it to tell which project the list matches.
-                worklistsLoadedForProjectID = currentProject;
+                worklistsLoadedForProjectID = rootProjectID;
             }
             catch (Exception ex)
             {
@@ -1428,8 +1428,8 @@ namespace LorviBex.LorviBex_VSPackage
             OnPropertyChanged("LastTfsSyncInfo");
             OnPropertyChanged("LastTfsSyncDateTime");
 
-            var rootProject = GetCurrentRootProjectID();
-            var currentProject = getCurrentProjectID();
+            var rootProjectID = GetCurrentRootProjectID();
+            var currentProjectID = getCurrentProjectID();
 
             // The scope is the root project when the current project is the root, and otherwise a
             // project with its subprojects. With no project, it is the projects relevant to the
@@ -1438,11 +1438,11 @@ namespace LorviBex.LorviBex_VSPackage
             filter.ProjectID = null;
             filter.RootProjectID = null;
 
-            if (rootProject != null && rootProject == currentProject)
-                filter.RootProjectID = rootProject;
-            else if (currentProject != null)
+            if (rootProjectID != null && rootProjectID == currentProjectID)
+                filter.RootProjectID = rootProjectID;
+            else if (currentProjectID != null)
             {
-                filter.ProjectID = currentProject;
+                filter.ProjectID = currentProjectID;
                 filter.IncludeSubProjects = true;
             }
 
