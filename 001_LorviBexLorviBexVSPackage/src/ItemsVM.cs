@@ -1351,7 +1351,7 @@ namespace LorviBex.LorviBex_VSPackage
         {
             var ret = new List<ItemStatuses>();
 
-            var specialTodoStatuses = new List<ItemStatuses>()
+            var doneStatuses = new List<ItemStatuses>()
                 {
                     ItemStatuses.Closed,
                     ItemStatuses.Removed,
@@ -1363,7 +1363,7 @@ namespace LorviBex.LorviBex_VSPackage
             {
                 if (number == -2)
                 {
-                    ret.AddRange(specialTodoStatuses);
+                    ret.AddRange(doneStatuses);
                     name = "Done";
                 }
                 else
@@ -1371,7 +1371,7 @@ namespace LorviBex.LorviBex_VSPackage
                     foreach (var s in Enum.GetValues(typeof(ItemStatuses)))
                     {
                         var val = (ItemStatuses)s;
-                        if (!specialTodoStatuses.Contains(val))
+                        if (!doneStatuses.Contains(val))
                             ret.Add(val);
                     }
                     name = "Todo";
