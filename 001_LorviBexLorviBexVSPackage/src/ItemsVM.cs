@@ -130,8 +130,8 @@ namespace LorviBex.LorviBex_VSPackage
         {
             get
             {
-                var item = Worklists.Current;
-                return (item != null && item.WorklistID > 0);
+                var worklist = Worklists.Current;
+                return (worklist != null && worklist.WorklistID > 0);
             }
         }
 
