@@ -226,7 +226,7 @@ namespace LorviBex.LorviBex_VSPackage
                     dbHash = this.getHash(this.projects);
 
                 List<Project> newObjects;
-                var serverResult = AppModel.Instance.GetProjectForAppCache(ref dbHash, out newObjects);
+                var serverResult = AppModel.Instance.GetProjectsForAppCache(ref dbHash, out newObjects);
 
                 if (serverResult.ResultCode == LorviBexResultCodes.NoChanges)
                     return this.projects.ToList();

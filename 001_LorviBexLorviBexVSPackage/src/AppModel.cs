@@ -983,7 +983,7 @@ namespace LorviBex.LorviBex_VSPackage
         /// <summary>
         /// Same pattern as the other AppCache methods, for projects.
         /// </summary>
-        public LorviBexResult GetProjectForAppCache(ref string hash, out List<Project> projects)
+        public LorviBexResult GetProjectsForAppCache(ref string hash, out List<Project> projects)
         {
             return GetRelevantProjectsOrigin(ref hash, out projects);
         }
@@ -1219,7 +1219,7 @@ namespace LorviBex.LorviBex_VSPackage
         #region **DOCUMENTS**
 
 
-        public bool GetDocumentsWhitoutBody(out List<Document> loadedDocuments, DocumentFilter filter)
+        public bool GetDocumentsWithoutBody(out List<Document> loadedDocuments, DocumentFilter filter)
         {
             LorviBexResult result = LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
             if (result.Infolog != null && result.Infolog.Exists)
@@ -1228,7 +1228,7 @@ namespace LorviBex.LorviBex_VSPackage
             }
             return (result.ResultCode == LorviBexResultCodes.Success);
         }
-        protected LorviBexResult GetDocumentsWhitoutBodyOrigin(out List<Document> loadedDocuments, DocumentFilter filter)
+        protected LorviBexResult GetDocumentsWithoutBodyOrigin(out List<Document> loadedDocuments, DocumentFilter filter)
         {
             LorviBexResult result = LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
             return result;

@@ -1700,7 +1700,7 @@ namespace LorviBex.LorviBex_VSPackage
                 filter.ItemID = itemID;
 
                 List<Document> docs;
-                if (AppModel.Instance.GetDocumentsWhitoutBody(out docs, filter))
+                if (AppModel.Instance.GetDocumentsWithoutBody(out docs, filter))
                 {
                     documents = docs.OrderByDescending(d => d.InsertedDateTime).Select(d => new DocumentInfo(d)).ToList();
                     return true;
