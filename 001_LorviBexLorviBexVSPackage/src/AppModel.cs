@@ -118,7 +118,7 @@ namespace LorviBex.LorviBex_VSPackage
             // getLorviBexService reads them when it builds the first client and throws if either
             // is null or empty. A client built with other credentials is dropped, so the property
             // builds a new one with these.
-            lock (lbLock)
+            lock (lorviBexServiceLock)
             {
                 if (lorviBexService != null && (this.userName != userName || this.password != password))
                 {
@@ -168,7 +168,7 @@ namespace LorviBex.LorviBex_VSPackage
         /// Guards creation, opening and replacement of lorviBexService in getLorviBexService.
         /// relogin also runs under it.
         /// </summary>
-        private readonly object lbLock = new object();
+        private readonly object lorviBexServiceLock = new object();
         /// <summary>
         /// Sends a login for the SystemID from AppSettings. CurrentContact is updated only when the
         /// result is Success. The result is returned either way, so the caller can inspect
@@ -195,7 +195,7 @@ namespace LorviBex.LorviBex_VSPackage
             // logs in itself after obtaining it. A replacement client has to log in again, since
             // the server session belonged to the old channel.
             bool openNew = false;
-            lock (lbLock)
+            lock (lorviBexServiceLock)
             {
                 // Abort moves a Faulted client to Closed, so the check below then treats it like a
                 // closed one: it is dropped and rebuilt, and openNew causes a relogin. This check
@@ -330,7 +330,7 @@ namespace LorviBex.LorviBex_VSPackage
                         // property. Only a failure inside Open itself aborts the client.
                         if (openNew)
                         {
-                            // relogin runs inside lbLock. Through login it assigns CurrentContact,
+                            // relogin runs inside lorviBexServiceLock. Through login it assigns CurrentContact,
                             // so CurrentContactChanged handlers run on this thread while the lock
                             // is held, in the middle of whatever service call triggered the
                             // reconnect.
