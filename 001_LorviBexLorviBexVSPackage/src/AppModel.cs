@@ -263,14 +263,14 @@ namespace LorviBex.LorviBex_VSPackage
                     };
                     // The certificate is embedded as a string constant and converted to bytes
                     // before import.
-                    var certificateString = Encoding.UTF8.GetBytes(
+                    var certificateBytes = Encoding.UTF8.GetBytes(
                     "AwAAAAEAAAAUAAAAvr+NGN4g7dFpr+GVO9aDoq3itd4gAAAAAQAAALIEAAAwggSuMIIClqADAgECAhBFG7gTi/g3vUK+5QN29raWMA0GCSqGSIb3DQEBBQUAMBMxETAPBgNVBAMTCE1hbmFnZUlUMB4XDTEzMTIxODE3MDAwMFoXDTIzMTIyNTE3MDAwMFowEzERMA8GA1UEAxMITWFuYWdlSVQwggIiMA0GCSqGSIb3DQEBAQUAA4ICDwAwggIKAoICAQDNjVAhWastF9f/kP/CZTpsBiRsTJ9EpHyGd63R8P74sdo4QnwPecLAkP061Bjk5KCVXnXXKNvRhemvF4Xn/aJdfjv9BgwU4kd/B9rMzunmIduP71S4WOiFWfZZevbxhFctmGC8lXabkePVZOURH573Dzw3xeZg3KnXQ8Aac/I+UZSIBWyO/6z+OxGfsYfRWyQBBfHQZgZahG2ryZ6eTaw1baSYNUZOPAGfRBbGzPr4hhV1vPgosuEbF9Y+yRhOFzzmRbdwhd/zKlAHv1exT8ZbeI6NkNxMRb47yDzP2+VFEOVVKtDm3No3yRuo9iQQ/EMR1XtHCbpAXNEjeNxJkrfLqnzk9OBEw92QoE4e7kP70JJnuy66OxSdW005uNgUDufUD1avtkCl8LlRNoUHEpn8RtvZ4OVgBWqaIlZtszzOVPDwZW7U5ReWJEHjmLxv484bRfIwz0eqJbk6EEZHo2KFsd0OIpjG76Q74zc0wE0crEqts9kYVjtQFgcP5Ncg/sG4njKrZUbu1YegtMlfoLIxWpbgj6e8o/HKDmVumVZhwlRV0axyZYVwdNq/HaGPVhqtwha6xu4O9SrM9u9X9d9NcjVzmB3QzkicNT7PEQ0j1HvFgwy8R8WnIcVA/X3HGvayVSDKazxctKkrdc5DmOm2inJJX7AQb3ple1uhhTit+QIDAQABMA0GCSqGSIb3DQEBBQUAA4ICAQAnrxb+aaXPb0faZJItD2cRWWMPcfCE6bdoGfekdhq85qamxekwFYkhQNzN5zu+e8xqTsxkrOMVK7TZavqxJjNzn9Mwy2We8LflM0F1qzBFwkuvBu1oC/xQoM7EH+zqziZJFLB6vHvQ87bcR/K7toM77HaTQvO4cA7BwhWXd+SQdv2vsmA2dBu1mm6wgvmJG+jINcvegiSRgSQqKSI/Ti5wg+GRIV31aq2keanKBnl+YMIwNAY0JWdu2/BhzvKzWS4kdB7UFdm2VrpNrPRLVwfxoglXvql8FO6tf2x5dn8DZ8yQ2HSCftZYtH9ptqylrBfXeV1A+cyAZt/EsnATY5HK7Y+zNBXZcSsYWsNoFvPTHitwRhcfCsSfE4bHjw4fhi2Y2kDig+ikZNWPu+wW5kWK9yiJFeemxm70vMbRnlwhC1V7++NSM/eA7r+xOdN9fKLzwqvl9NlrEoDE4W29gsWGMU32am3w/+1B2oOLS7KWUlnfpyZQ9oFLjXIpw0gU18YnSXkdpUn07CSXEEoucb2A1Ir+fXf5F9XeR/N3tWsEua9x32rXjysn9Y9zticOFdmE+o8oB5spCsMFd9md32utY7oJm/jG2+XnA5zTDgHwiBcpIN1c+2SA9PqKo8JvI6PR34Fj/wCxjeN+e9+1gXq+n3FrSxeRhBVHXglwhmmJLw==");
                     // The embedded certificate is used twice: as the endpoint identity below and
                     // as the pin for PinnedCertificateValidator. Replacing it changes both
                     // together. Import throws if the bytes cannot be parsed, and indexing [0]
                     // throws if nothing was imported.
                     var certCollection = new X509Certificate2Collection();
-                    certCollection.Import(certificateString);
+                    certCollection.Import(certificateBytes);
                     var certificate = certCollection[0];
                     // The X509 identity ties the endpoint to the embedded certificate for message
                     // security, whatever host name the server URL from AppSettings contains.
