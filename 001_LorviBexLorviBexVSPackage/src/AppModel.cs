@@ -296,8 +296,7 @@ namespace LorviBex.LorviBex_VSPackage
                         // Operation behaviors are applied when the channel factory opens. This
                         // loop must therefore run before Open below, or the new
                         // MaxItemsInObjectGraph value would not take effect.
-                        DataContractSerializerOperationBehavior serializerBehavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                                                                                     as DataContractSerializerOperationBehavior;
+                        DataContractSerializerOperationBehavior serializerBehavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
                         // An operation without a serializer behavior gets one added, so the limit
                         // below reaches every operation in the contract.
                         if (serializerBehavior == null)
