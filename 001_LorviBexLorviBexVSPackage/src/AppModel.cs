@@ -424,11 +424,11 @@ namespace LorviBex.LorviBex_VSPackage
                             if (role != null)
                             {
                                 List<RolePermission> rolePermissions = role.RolePermissions;
-                                foreach (RolePermission item in rolePermissions)
+                                foreach (RolePermission rolePermission in rolePermissions)
                                 {
                                     // HashSet ignores duplicates. Two roles that both grant code
                                     // 12 leave a single 12 in the set.
-                                    currentContactPermissionCodes.Add(item.PermissionCode);
+                                    currentContactPermissionCodes.Add(rolePermission.PermissionCode);
                                 }
                             }
                         }
@@ -1039,20 +1039,20 @@ namespace LorviBex.LorviBex_VSPackage
             List<ProjectContact> relevantProjectContacts;
             if (GetRelevantProjectContacts(out relevantProjectContacts, projectID))
             {
-                foreach (var item in relevantProjectContacts)
+                foreach (var projectContact in relevantProjectContacts)
                 {
                     // Entries whose AssignMode is None are skipped, and so are repeats of a
                     // ContactID already added. Example: entries for contact 5, contact 5 again,
                     // and contact 7 with mode None give a list holding only contact 5.
-                    if (!seenContacts.Contains(item.ContactID) && item.AssignMode != ProjectContact.AssignModes.None)
+                    if (!seenContacts.Contains(projectContact.ContactID) && projectContact.AssignMode != ProjectContact.AssignModes.None)
                     {
                         // LocalPriority looks the contact up in AppCache and returns null when it
                         // is not found.
-                        var contact = AppCache.Instance.GetContactByID(item.ContactID, EntityRetrieveMode.LocalPriority);
+                        var contact = AppCache.Instance.GetContactByID(projectContact.ContactID, EntityRetrieveMode.LocalPriority);
                         if (contact == null)
                         {
                             // Fake a contact if we don't know it. Data will be updated later.
-                            contact = new Contact { Name = "Unknown", ContactID = item.ContactID };
+                            contact = new Contact { Name = "Unknown", ContactID = projectContact.ContactID };
                         }
                         // The placeholder is added like a real contact, so the list always has
                         // exactly one entry per qualifying ContactID.
