@@ -178,10 +178,9 @@ namespace LorviBex.LorviBex_VSPackage
         {
             LoginRequest request = new LoginRequest(AppSettings.Instance.SystemID);
             LoginResponse response = serviceClient.Login(request);
-            Contact loggedContact = response.loggedContact;
             if (response.LoginResult.ResultCode == LorviBexResultCodes.Success)
             {
-                CurrentContact = loggedContact;
+                CurrentContact = response.loggedContact;
             }
             return response.LoginResult;
         }
