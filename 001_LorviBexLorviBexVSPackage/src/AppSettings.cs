@@ -90,21 +90,18 @@ namespace LorviBex.LorviBex_VSPackage
         public string GetUsername()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string username = (string)properties.Item("Username").Value;
-            return username;
+            return (string)properties.Item("Username").Value;
         }
         public string GetPassword()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string password = (string)properties.Item("Password").Value;
-            return password;
+            return (string)properties.Item("Password").Value;
         }
 
         public string GetServerUrl()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string password = (string)properties.Item("URL").Value;
-            return password;
+            return (string)properties.Item("URL").Value;
         }
 
         public string ApplicationPath
