@@ -35,7 +35,7 @@ namespace LorviBex.LorviBex_VSPackage
         public readonly FontFamily DefaultFontFamily;
         public static readonly AppSettings Instance;
         public const string ApplicationName = "LorviBex";
-        private string applicationPath;
+        private string applicationDataPath;
         private readonly Dictionary<string, string> values;
         private bool xmlValuesRead;
         private readonly List<SystemSetting> systemSettings;
@@ -51,7 +51,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
 
         private readonly object userSettingsLock = new object();
-        private readonly object appPathLock = new object();
+        private readonly object appDataPathLock = new object();
         private readonly object docPathLock = new object();
         private readonly object sysIDLock = new object();
         private AppSettings()
@@ -112,21 +112,21 @@ namespace LorviBex.LorviBex_VSPackage
         {
             get
             {
-                if (string.IsNullOrEmpty(applicationPath))
+                if (string.IsNullOrEmpty(applicationDataPath))
                 {
-                    lock (appPathLock)
+                    lock (appDataPathLock)
                     {
-                        if (string.IsNullOrEmpty(applicationPath))
+                        if (string.IsNullOrEmpty(applicationDataPath))
                         {
                             var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            applicationPath = Path.Combine(appData, ApplicationName);
-                            if (!Directory.Exists(applicationPath))
-                                Directory.CreateDirectory(applicationPath);
-                            setPathSecurity(applicationPath);
+                            applicationDataPath = Path.Combine(appData, ApplicationName);
+                            if (!Directory.Exists(applicationDataPath))
+                                Directory.CreateDirectory(applicationDataPath);
+                            setPathSecurity(applicationDataPath);
                         }
                     }
                 }
-                return applicationPath;
+                return applicationDataPath;
             }
         }
 
