@@ -195,8 +195,8 @@ namespace LorviBex.LorviBex_VSPackage
             XElement xml;
             if (File.Exists(path))
             {
-                var xmlDoc = File.ReadAllText(path);
-                xml = XElement.Parse(xmlDoc);
+                var xmlText = File.ReadAllText(path);
+                xml = XElement.Parse(xmlText);
             }
             else
             {
