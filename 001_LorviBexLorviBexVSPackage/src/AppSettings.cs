@@ -291,8 +291,7 @@ namespace LorviBex.LorviBex_VSPackage
                     return true;
                 }
 
-                var size = new Size(width, height);
-                value = size;
+                value = new Size(width, height);
                 return true;
             }
             else if (type == typeof(GridLength) || type == typeof(GridLength?))
@@ -303,8 +302,7 @@ namespace LorviBex.LorviBex_VSPackage
             }
             else if (type == typeof(Color))
             {
-                string s = settingValue;
-                if (!string.IsNullOrEmpty(s))
+                if (!string.IsNullOrEmpty(settingValue))
                 {
                     int intValue;
                     if (int.TryParse(settingValue, out intValue))
@@ -360,8 +358,7 @@ namespace LorviBex.LorviBex_VSPackage
                     return (T)objVal;
                 }
                 var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-                var val = (T)Convert.ChangeType(storedValue, type);
-                return val;
+                return (T)Convert.ChangeType(storedValue, type);
             }
             return default(T);
         }
