@@ -296,8 +296,8 @@ namespace LorviBex.LorviBex_VSPackage
             }
             else if (type == typeof(GridLength) || type == typeof(GridLength?))
             {
-                var convertFromString = new GridLengthConverter();
-                value = convertFromString.ConvertFromInvariantString(settingValue);
+                var gridLengthConverter = new GridLengthConverter();
+                value = gridLengthConverter.ConvertFromInvariantString(settingValue);
                 return true;
             }
             else if (type == typeof(Color))
