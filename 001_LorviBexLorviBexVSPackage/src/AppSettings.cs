@@ -672,7 +672,7 @@ namespace LorviBex.LorviBex_VSPackage
             this.raiseChangeFilter = raiseChangeFilter;
         }
         public MenuItemInfo(ItemStatusesEnumInfo statusInfo, Action<int> raiseChangeFilter)
-            : this(statusInfo.Name, (int)(byte)statusInfo.Value, raiseChangeFilter)
+            : this(statusInfo.Name, (int)statusInfo.Value, raiseChangeFilter)
         {
 
         }
