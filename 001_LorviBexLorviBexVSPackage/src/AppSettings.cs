@@ -714,8 +714,8 @@ namespace LorviBex.LorviBex_VSPackage
             if ((byte)value == (byte)ItemStatuses.Note)
                 return null;
 
-            var st = ((ItemStatuses)(byte)value).ToString();
-            return new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("pack://application:,,,/LorviBex.VSPackage;component/Images/{0}16.png", st)));
+            var statusName = ((ItemStatuses)(byte)value).ToString();
+            return new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("pack://application:,,,/LorviBex.VSPackage;component/Images/{0}16.png", statusName)));
         }
     }
     class ItemInfo
