@@ -285,9 +285,9 @@ namespace LorviBex
         {
             var bodyParagraph = new Paragraph();
 
-            var elements = processText(text, LinkParser, t1 =>
-                 processText(t1, EmailParser, t2 =>
-                    processText(t2, MITItemParser, t3 => new Run[] { new Run(t3) })));
+            var elements = processText(text, LinkParser, nonLinkText =>
+                 processText(nonLinkText, EmailParser, nonEmailText =>
+                    processText(nonEmailText, MITItemParser, plainText => new Run[] { new Run(plainText) })));
 
             bodyParagraph.Inlines.AddRange(elements);
 
