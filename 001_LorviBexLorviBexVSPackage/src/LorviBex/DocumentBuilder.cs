@@ -318,7 +318,7 @@ namespace LorviBex
                         inlines.AddRange(processTextFunc(text.Substring(index, m.Index - index)));
                     }
 
-                    var render = false;
+                    var renderAsText = false;
                     if (regex == MITItemParser)
                     {
                         var exists = false;
@@ -348,17 +348,17 @@ namespace LorviBex
                         // Keys that don't split into both parts, or that name no existing item, go
                         // back through processTextFunc as ordinary text.
                         if (!exists)
-                            render = true;
+                            renderAsText = true;
                     }
-                    if (render)
+                    if (renderAsText)
                     {
                         inlines.AddRange(processTextFunc(m.Value));
                     }
                     else
                     {
-                        var uri = new Hyperlink(new Run(m.Value));
-                        uri.NavigateUri = new Uri(m.Value, UriKind.RelativeOrAbsolute);
-                        inlines.Add(uri);
+                        var hyperlink = new Hyperlink(new Run(m.Value));
+                        hyperlink.NavigateUri = new Uri(m.Value, UriKind.RelativeOrAbsolute);
+                        inlines.Add(hyperlink);
                     }
 
                     // Moves past the match so the next gap, or the trailing text, starts right
