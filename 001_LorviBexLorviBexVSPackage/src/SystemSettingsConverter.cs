@@ -59,8 +59,7 @@ namespace LorviBex.LorviBex_VSPackage
         {
             if (!string.IsNullOrEmpty(value))
             {
-                System.Windows.Media.FontFamily fontFamily = new System.Windows.Media.FontFamily(value);
-                return fontFamily;
+                return new System.Windows.Media.FontFamily(value);
             }
 
             return null;
