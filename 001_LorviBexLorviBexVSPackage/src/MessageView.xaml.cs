@@ -37,7 +37,7 @@ namespace LorviBex.LorviBex_VSPackage
             try
             {
                 // Size is rounded to whole pixels; an ActualWidth of 812.6 is stored as 813.
-                AppSettings.Instance.AddValue("messageviewsize", new Size(Convert.ToInt32(this.ActualWidth), Convert.ToInt32(this.ActualHeight)));
+                AppSettings.Instance.AddValue(AppSettings.MessageViewSize, new Size(Convert.ToInt32(this.ActualWidth), Convert.ToInt32(this.ActualHeight)));
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace LorviBex.LorviBex_VSPackage
         {
             try
             {
-                var size = AppSettings.Instance.GetValue<Size>("messageviewsize");
+                var size = AppSettings.Instance.GetValue<Size>(AppSettings.MessageViewSize);
 
                 // Zero means nothing was stored; sizes below the minimum or larger than the
                 // primary screen are ignored and the XAML size stays.
