@@ -8,7 +8,7 @@ namespace LorviBex.LorviBex_VSPackage
     using MVVMFramework.ViewModel;
     
     /// <summary>
-    /// Interaction logic for WorkListSelection.xaml
+    /// Interaction logic for WorklistSelectionView.xaml
     /// </summary>
     partial class WorklistSelectionView : WindowBase
     {
