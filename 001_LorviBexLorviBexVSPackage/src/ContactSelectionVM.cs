@@ -150,7 +150,7 @@ namespace LorviBex.LorviBex_VSPackage
             return new List<ContactDTO>(0);
         }
 
-        protected override bool RunRequest(ContactDTO role, Requests request, out ContactDTO result)
+        protected override bool RunRequest(ContactDTO entity, Requests request, out ContactDTO result)
         {
             result = null;
             return false;
