@@ -118,7 +118,7 @@ namespace LorviBex.LorviBex_VSPackage
             // getLorviBexService reads them when it builds the first client and throws if either
             // is null or empty. A client built with other credentials is dropped, so the property
             // builds a new one with these.
-            lock (lbLock)
+            lock (lorviBexServiceLock)
             {
                 if (lorviBexService != null && (this.userName != userName || this.password != password))
                 {
@@ -168,7 +168,7 @@ namespace LorviBex.LorviBex_VSPackage
         /// Guards creation, opening and replacement of lorviBexService in getLorviBexService.
         /// relogin also runs under it.
         /// </summary>
-        private readonly object lbLock = new object();
+        private readonly object lorviBexServiceLock = new object();
         /// <summary>
         /// Sends a login for the SystemID from AppSettings. CurrentContact is updated only when the
         /// result is Success. The result is returned either way, so the caller can inspect
@@ -178,10 +178,9 @@ namespace LorviBex.LorviBex_VSPackage
         {
             LoginRequest request = new LoginRequest(AppSettings.Instance.SystemID);
             LoginResponse response = serviceClient.Login(request);
-            Contact loggedContact = response.loggedContact;
             if (response.LoginResult.ResultCode == LorviBexResultCodes.Success)
             {
-                CurrentContact = loggedContact;
+                CurrentContact = response.loggedContact;
             }
             return response.LoginResult;
         }
@@ -195,7 +194,7 @@ namespace LorviBex.LorviBex_VSPackage
             // logs in itself after obtaining it. A replacement client has to log in again, since
             // the server session belonged to the old channel.
             bool openNew = false;
-            lock (lbLock)
+            lock (lorviBexServiceLock)
             {
                 // Abort moves a Faulted client to Closed, so the check below then treats it like a
                 // closed one: it is dropped and rebuilt, and openNew causes a relogin. This check
@@ -263,14 +262,14 @@ namespace LorviBex.LorviBex_VSPackage
                     };
                     // The certificate is embedded as a string constant and converted to bytes
                     // before import.
-                    var certificateString = Encoding.UTF8.GetBytes(
+                    var certificateBytes = Encoding.UTF8.GetBytes(
                     "AwAAAAEAAAAUAAAAvr+NGN4g7dFpr+GVO9aDoq3itd4gAAAAAQAAALIEAAAwggSuMIIClqADAgECAhBFG7gTi/g3vUK+5QN29raWMA0GCSqGSIb3DQEBBQUAMBMxETAPBgNVBAMTCE1hbmFnZUlUMB4XDTEzMTIxODE3MDAwMFoXDTIzMTIyNTE3MDAwMFowEzERMA8GA1UEAxMITWFuYWdlSVQwggIiMA0GCSqGSIb3DQEBAQUAA4ICDwAwggIKAoICAQDNjVAhWastF9f/kP/CZTpsBiRsTJ9EpHyGd63R8P74sdo4QnwPecLAkP061Bjk5KCVXnXXKNvRhemvF4Xn/aJdfjv9BgwU4kd/B9rMzunmIduP71S4WOiFWfZZevbxhFctmGC8lXabkePVZOURH573Dzw3xeZg3KnXQ8Aac/I+UZSIBWyO/6z+OxGfsYfRWyQBBfHQZgZahG2ryZ6eTaw1baSYNUZOPAGfRBbGzPr4hhV1vPgosuEbF9Y+yRhOFzzmRbdwhd/zKlAHv1exT8ZbeI6NkNxMRb47yDzP2+VFEOVVKtDm3No3yRuo9iQQ/EMR1XtHCbpAXNEjeNxJkrfLqnzk9OBEw92QoE4e7kP70JJnuy66OxSdW005uNgUDufUD1avtkCl8LlRNoUHEpn8RtvZ4OVgBWqaIlZtszzOVPDwZW7U5ReWJEHjmLxv484bRfIwz0eqJbk6EEZHo2KFsd0OIpjG76Q74zc0wE0crEqts9kYVjtQFgcP5Ncg/sG4njKrZUbu1YegtMlfoLIxWpbgj6e8o/HKDmVumVZhwlRV0axyZYVwdNq/HaGPVhqtwha6xu4O9SrM9u9X9d9NcjVzmB3QzkicNT7PEQ0j1HvFgwy8R8WnIcVA/X3HGvayVSDKazxctKkrdc5DmOm2inJJX7AQb3ple1uhhTit+QIDAQABMA0GCSqGSIb3DQEBBQUAA4ICAQAnrxb+aaXPb0faZJItD2cRWWMPcfCE6bdoGfekdhq85qamxekwFYkhQNzN5zu+e8xqTsxkrOMVK7TZavqxJjNzn9Mwy2We8LflM0F1qzBFwkuvBu1oC/xQoM7EH+zqziZJFLB6vHvQ87bcR/K7toM77HaTQvO4cA7BwhWXd+SQdv2vsmA2dBu1mm6wgvmJG+jINcvegiSRgSQqKSI/Ti5wg+GRIV31aq2keanKBnl+YMIwNAY0JWdu2/BhzvKzWS4kdB7UFdm2VrpNrPRLVwfxoglXvql8FO6tf2x5dn8DZ8yQ2HSCftZYtH9ptqylrBfXeV1A+cyAZt/EsnATY5HK7Y+zNBXZcSsYWsNoFvPTHitwRhcfCsSfE4bHjw4fhi2Y2kDig+ikZNWPu+wW5kWK9yiJFeemxm70vMbRnlwhC1V7++NSM/eA7r+xOdN9fKLzwqvl9NlrEoDE4W29gsWGMU32am3w/+1B2oOLS7KWUlnfpyZQ9oFLjXIpw0gU18YnSXkdpUn07CSXEEoucb2A1Ir+fXf5F9XeR/N3tWsEua9x32rXjysn9Y9zticOFdmE+o8oB5spCsMFd9md32utY7oJm/jG2+XnA5zTDgHwiBcpIN1c+2SA9PqKo8JvI6PR34Fj/wCxjeN+e9+1gXq+n3FrSxeRhBVHXglwhmmJLw==");
                     // The embedded certificate is used twice: as the endpoint identity below and
                     // as the pin for PinnedCertificateValidator. Replacing it changes both
                     // together. Import throws if the bytes cannot be parsed, and indexing [0]
                     // throws if nothing was imported.
                     var certCollection = new X509Certificate2Collection();
-                    certCollection.Import(certificateString);
+                    certCollection.Import(certificateBytes);
                     var certificate = certCollection[0];
                     // The X509 identity ties the endpoint to the embedded certificate for message
                     // security, whatever host name the server URL from AppSettings contains.
@@ -296,8 +295,7 @@ namespace LorviBex.LorviBex_VSPackage
                         // Operation behaviors are applied when the channel factory opens. This
                         // loop must therefore run before Open below, or the new
                         // MaxItemsInObjectGraph value would not take effect.
-                        DataContractSerializerOperationBehavior serializerBehavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                                                                                     as DataContractSerializerOperationBehavior;
+                        DataContractSerializerOperationBehavior serializerBehavior = operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
                         // An operation without a serializer behavior gets one added, so the limit
                         // below reaches every operation in the contract.
                         if (serializerBehavior == null)
@@ -330,7 +328,7 @@ namespace LorviBex.LorviBex_VSPackage
                         // property. Only a failure inside Open itself aborts the client.
                         if (openNew)
                         {
-                            // relogin runs inside lbLock. Through login it assigns CurrentContact,
+                            // relogin runs inside lorviBexServiceLock. Through login it assigns CurrentContact,
                             // so CurrentContactChanged handlers run on this thread while the lock
                             // is held, in the middle of whatever service call triggered the
                             // reconnect.
@@ -425,11 +423,11 @@ namespace LorviBex.LorviBex_VSPackage
                             if (role != null)
                             {
                                 List<RolePermission> rolePermissions = role.RolePermissions;
-                                foreach (RolePermission item in rolePermissions)
+                                foreach (RolePermission rolePermission in rolePermissions)
                                 {
                                     // HashSet ignores duplicates. Two roles that both grant code
                                     // 12 leave a single 12 in the set.
-                                    currentContactPermissionCodes.Add(item.PermissionCode);
+                                    currentContactPermissionCodes.Add(rolePermission.PermissionCode);
                                 }
                             }
                         }
@@ -983,7 +981,7 @@ namespace LorviBex.LorviBex_VSPackage
         /// <summary>
         /// Same pattern as the other AppCache methods, for projects.
         /// </summary>
-        public LorviBexResult GetProjectForAppCache(ref string hash, out List<Project> projects)
+        public LorviBexResult GetProjectsForAppCache(ref string hash, out List<Project> projects)
         {
             return GetRelevantProjectsOrigin(ref hash, out projects);
         }
@@ -1040,20 +1038,20 @@ namespace LorviBex.LorviBex_VSPackage
             List<ProjectContact> relevantProjectContacts;
             if (GetRelevantProjectContacts(out relevantProjectContacts, projectID))
             {
-                foreach (var item in relevantProjectContacts)
+                foreach (var projectContact in relevantProjectContacts)
                 {
                     // Entries whose AssignMode is None are skipped, and so are repeats of a
                     // ContactID already added. Example: entries for contact 5, contact 5 again,
                     // and contact 7 with mode None give a list holding only contact 5.
-                    if (!seenContacts.Contains(item.ContactID) && item.AssignMode != ProjectContact.AssignModes.None)
+                    if (!seenContacts.Contains(projectContact.ContactID) && projectContact.AssignMode != ProjectContact.AssignModes.None)
                     {
                         // LocalPriority looks the contact up in AppCache and returns null when it
                         // is not found.
-                        var contact = AppCache.Instance.GetContactByID(item.ContactID, EntityRetrieveMode.LocalPriority);
+                        var contact = AppCache.Instance.GetContactByID(projectContact.ContactID, EntityRetrieveMode.LocalPriority);
                         if (contact == null)
                         {
                             // Fake a contact if we don't know it. Data will be updated later.
-                            contact = new Contact { Name = "Unknown", ContactID = item.ContactID };
+                            contact = new Contact { Name = "Unknown", ContactID = projectContact.ContactID };
                         }
                         // The placeholder is added like a real contact, so the list always has
                         // exactly one entry per qualifying ContactID.
@@ -1219,7 +1217,7 @@ namespace LorviBex.LorviBex_VSPackage
         #region **DOCUMENTS**
 
 
-        public bool GetDocumentsWhitoutBody(out List<Document> loadedDocuments, DocumentFilter filter)
+        public bool GetDocumentsWithoutBody(out List<Document> loadedDocuments, DocumentFilter filter)
         {
             LorviBexResult result = LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
             if (result.Infolog != null && result.Infolog.Exists)
@@ -1228,7 +1226,7 @@ namespace LorviBex.LorviBex_VSPackage
             }
             return (result.ResultCode == LorviBexResultCodes.Success);
         }
-        protected LorviBexResult GetDocumentsWhitoutBodyOrigin(out List<Document> loadedDocuments, DocumentFilter filter)
+        protected LorviBexResult GetDocumentsWithoutBodyOrigin(out List<Document> loadedDocuments, DocumentFilter filter)
         {
             LorviBexResult result = LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
             return result;

@@ -35,7 +35,7 @@ namespace LorviBex.LorviBex_VSPackage
         public readonly FontFamily DefaultFontFamily;
         public static readonly AppSettings Instance;
         public const string ApplicationName = "LorviBex";
-        private string applicationPath;
+        private string applicationDataPath;
         private readonly Dictionary<string, string> values;
         private bool xmlValuesRead;
         private readonly List<SystemSetting> systemSettings;
@@ -51,7 +51,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
 
         private readonly object userSettingsLock = new object();
-        private readonly object appPathLock = new object();
+        private readonly object appDataPathLock = new object();
         private readonly object docPathLock = new object();
         private readonly object sysIDLock = new object();
         private AppSettings()
@@ -90,21 +90,18 @@ namespace LorviBex.LorviBex_VSPackage
         public string GetUsername()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string username = (string)properties.Item("Username").Value;
-            return username;
+            return (string)properties.Item("Username").Value;
         }
         public string GetPassword()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string password = (string)properties.Item("Password").Value;
-            return password;
+            return (string)properties.Item("Password").Value;
         }
 
         public string GetServerUrl()
         {
             Properties properties = env.Properties[ApplicationName, "General"];
-            string password = (string)properties.Item("URL").Value;
-            return password;
+            return (string)properties.Item("URL").Value;
         }
 
         public string ApplicationPath
@@ -115,21 +112,21 @@ namespace LorviBex.LorviBex_VSPackage
         {
             get
             {
-                if (string.IsNullOrEmpty(applicationPath))
+                if (string.IsNullOrEmpty(applicationDataPath))
                 {
-                    lock (appPathLock)
+                    lock (appDataPathLock)
                     {
-                        if (string.IsNullOrEmpty(applicationPath))
+                        if (string.IsNullOrEmpty(applicationDataPath))
                         {
                             var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                            applicationPath = Path.Combine(appData, ApplicationName);
-                            if (!Directory.Exists(applicationPath))
-                                Directory.CreateDirectory(applicationPath);
-                            setPathSecurity(applicationPath);
+                            applicationDataPath = Path.Combine(appData, ApplicationName);
+                            if (!Directory.Exists(applicationDataPath))
+                                Directory.CreateDirectory(applicationDataPath);
+                            setPathSecurity(applicationDataPath);
                         }
                     }
                 }
-                return applicationPath;
+                return applicationDataPath;
             }
         }
 
@@ -198,8 +195,8 @@ namespace LorviBex.LorviBex_VSPackage
             XElement xml;
             if (File.Exists(path))
             {
-                var xmlDoc = File.ReadAllText(path);
-                xml = XElement.Parse(xmlDoc);
+                var xmlText = File.ReadAllText(path);
+                xml = XElement.Parse(xmlText);
             }
             else
             {
@@ -294,20 +291,18 @@ namespace LorviBex.LorviBex_VSPackage
                     return true;
                 }
 
-                var size = new Size(width, height);
-                value = size;
+                value = new Size(width, height);
                 return true;
             }
             else if (type == typeof(GridLength) || type == typeof(GridLength?))
             {
-                var convertFromString = new GridLengthConverter();
-                value = convertFromString.ConvertFromInvariantString(settingValue);
+                var gridLengthConverter = new GridLengthConverter();
+                value = gridLengthConverter.ConvertFromInvariantString(settingValue);
                 return true;
             }
             else if (type == typeof(Color))
             {
-                string s = settingValue;
-                if (!string.IsNullOrEmpty(s))
+                if (!string.IsNullOrEmpty(settingValue))
                 {
                     int intValue;
                     if (int.TryParse(settingValue, out intValue))
@@ -363,8 +358,7 @@ namespace LorviBex.LorviBex_VSPackage
                     return (T)objVal;
                 }
                 var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-                var val = (T)Convert.ChangeType(storedValue, type);
-                return val;
+                return (T)Convert.ChangeType(storedValue, type);
             }
             return default(T);
         }
@@ -678,7 +672,7 @@ namespace LorviBex.LorviBex_VSPackage
             this.raiseChangeFilter = raiseChangeFilter;
         }
         public MenuItemInfo(ItemStatusesEnumInfo statusInfo, Action<int> raiseChangeFilter)
-            : this(statusInfo.Name, (int)(byte)statusInfo.Value, raiseChangeFilter)
+            : this(statusInfo.Name, (int)statusInfo.Value, raiseChangeFilter)
         {
 
         }
@@ -720,8 +714,8 @@ namespace LorviBex.LorviBex_VSPackage
             if ((byte)value == (byte)ItemStatuses.Note)
                 return null;
 
-            var st = ((ItemStatuses)(byte)value).ToString();
-            return new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("pack://application:,,,/LorviBex.VSPackage;component/Images/{0}16.png", st)));
+            var statusName = ((ItemStatuses)(byte)value).ToString();
+            return new System.Windows.Media.Imaging.BitmapImage(new System.Uri(string.Format("pack://application:,,,/LorviBex.VSPackage;component/Images/{0}16.png", statusName)));
         }
     }
     class ItemInfo

@@ -34,7 +34,7 @@ namespace LorviBex.LorviBex_VSPackage
             base.IsAsyncLoading = true;
 
             ItemFilter filter = new ItemFilter();
-            // Must exist before setCodeTasksFilterFilter clears and refills it.
+            // Must exist before setCodeTasksFilter clears and refills it.
             filter.ItemTypes = new List<ItemTypes>();
             this.filter = filter;
 
@@ -61,11 +61,11 @@ namespace LorviBex.LorviBex_VSPackage
 
             itemStatusFilter = "Todo";
 
-            showItemsAssgnedToMe = true;
+            showItemsAssignedToMe = true;
             setAssignToContactIDFilter();
 
             showCodeTasksOnly = true;
-            setCodeTasksFilterFilter();
+            setCodeTasksFilter();
 
             showArchived = false;
             setShowArchivedFilter();
@@ -130,8 +130,8 @@ namespace LorviBex.LorviBex_VSPackage
         {
             get
             {
-                var item = Worklists.Current;
-                return (item != null && item.WorklistID > 0);
+                var worklist = Worklists.Current;
+                return (worklist != null && worklist.WorklistID > 0);
             }
         }
 
@@ -149,22 +149,22 @@ namespace LorviBex.LorviBex_VSPackage
 
         public ItemFilter Filter { get { return filter; } }
 
-        public bool ShowItemsAssgnedToMe
+        public bool ShowItemsAssignedToMe
         {
-            get { return showItemsAssgnedToMe; }
+            get { return showItemsAssignedToMe; }
             private set
             {
-                if (showItemsAssgnedToMe != value)
+                if (showItemsAssignedToMe != value)
                 {
-                    showItemsAssgnedToMe = value;
-                    OnPropertyChanged("ShowItemsAssgnedToMe");
+                    showItemsAssignedToMe = value;
+                    OnPropertyChanged("ShowItemsAssignedToMe");
 
                     setAssignToContactIDFilter();
                     RefreshEntities();
                 }
             }
         }
-        private bool showItemsAssgnedToMe;
+        private bool showItemsAssignedToMe;
 
         public bool ShowCodeTasksOnly
         {
@@ -176,7 +176,7 @@ namespace LorviBex.LorviBex_VSPackage
                     showCodeTasksOnly = value;
                     OnPropertyChanged("ShowCodeTasksOnly");
 
-                    setCodeTasksFilterFilter();
+                    setCodeTasksFilter();
                     RefreshEntities();
                 }
             }
@@ -510,12 +510,12 @@ namespace LorviBex.LorviBex_VSPackage
                             var newStatus = vm.Entities.Current.Value;
                             // Items already at the new status are left out. With none left there
                             // is no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.Status != newStatus)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.SetItemStatus(selectedItems, newStatus))
+                            if (selectedItemIDs.Any() && AppModel.Instance.SetItemStatus(selectedItemIDs, newStatus))
                                 RefreshEntities();
                         }
                     }
@@ -566,12 +566,12 @@ namespace LorviBex.LorviBex_VSPackage
                         {
                             // Items already assigned to this contact are left out. With none left
                             // there is no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.AssignedToContactID != assignToContact.ContactID)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.AssignTo(selectedItems, assignToContact.ContactID))
+                            if (selectedItemIDs.Any() && AppModel.Instance.AssignTo(selectedItemIDs, assignToContact.ContactID))
                                 RefreshEntities();
                         }
                     }
@@ -630,12 +630,12 @@ namespace LorviBex.LorviBex_VSPackage
                             var newWorklistID = vm.Entities.Current.WorklistID;
                             // Items already in this worklist are left out. With none left there is
                             // no call and no refresh.
-                            var selectedItems = SelectedItems
+                            var selectedItemIDs = SelectedItems
                                 .Where(i => i.ItemDTO.Item.WorklistID != newWorklistID)
                                 .Select(i => i.ItemDTO.Item.ItemID)
                                 .ToList();
 
-                            if (selectedItems.Any() && AppModel.Instance.SetWorklist(selectedItems, newWorklistID))
+                            if (selectedItemIDs.Any() && AppModel.Instance.SetWorklist(selectedItemIDs, newWorklistID))
                                 RefreshEntities();
                         }
                     }
@@ -1050,11 +1050,11 @@ namespace LorviBex.LorviBex_VSPackage
         {
             try
             {
-                var currentProject = GetCurrentRootProjectID();
+                var rootProjectID = GetCurrentRootProjectID();
                 // The hash belongs to the last project loaded. Clearing it on a project switch
                 // keeps a NoChanges answer from standing for another project's list.
                 // DeleteWorklistCommand relies on this by nulling worklistsLoadedForProjectID.
-                if (currentProject == null || currentProject != worklistsLoadedForProjectID)
+                if (rootProjectID == null || rootProjectID != worklistsLoadedForProjectID)
                     worklistsHash = null;
 
                 var filter = new WorklistFilter();
@@ -1101,9 +1101,9 @@ namespace LorviBex.LorviBex_VSPackage
                 result.Insert(0, worklistAll);
 
                 List<UnreadTotal> totals;
-                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, currentProject, null);
+                AppModel.Instance.GetUnreadTotals(out totals, AppModel.Instance.CurrentContact.ContactID, rootProjectID, null);
 
-                setUnreadCountForWorklists(result, currentProject, totals);
+                setUnreadCountForWorklists(result, rootProjectID, totals);
 
                 worklists.Refill(result, true);
 
@@ -1128,7 +1128,7 @@ namespace LorviBex.LorviBex_VSPackage
 
                 // Recorded only after a successful refill. setUnreadCounts and
                 // getProjectWorklistsIfLoaded use it to tell which project the list matches.
-                worklistsLoadedForProjectID = currentProject;
+                worklistsLoadedForProjectID = rootProjectID;
             }
             catch (Exception ex)
             {
@@ -1351,7 +1351,7 @@ namespace LorviBex.LorviBex_VSPackage
         {
             var ret = new List<ItemStatuses>();
 
-            var specialTodoStatuses = new List<ItemStatuses>()
+            var doneStatuses = new List<ItemStatuses>()
                 {
                     ItemStatuses.Closed,
                     ItemStatuses.Removed,
@@ -1363,7 +1363,7 @@ namespace LorviBex.LorviBex_VSPackage
             {
                 if (number == -2)
                 {
-                    ret.AddRange(specialTodoStatuses);
+                    ret.AddRange(doneStatuses);
                     name = "Done";
                 }
                 else
@@ -1371,7 +1371,7 @@ namespace LorviBex.LorviBex_VSPackage
                     foreach (var s in Enum.GetValues(typeof(ItemStatuses)))
                     {
                         var val = (ItemStatuses)s;
-                        if (!specialTodoStatuses.Contains(val))
+                        if (!doneStatuses.Contains(val))
                             ret.Add(val);
                     }
                     name = "Todo";
@@ -1428,8 +1428,8 @@ namespace LorviBex.LorviBex_VSPackage
             OnPropertyChanged("LastTfsSyncInfo");
             OnPropertyChanged("LastTfsSyncDateTime");
 
-            var rootProject = GetCurrentRootProjectID();
-            var currentProject = getCurrentProjectID();
+            var rootProjectID = GetCurrentRootProjectID();
+            var currentProjectID = getCurrentProjectID();
 
             // The scope is the root project when the current project is the root, and otherwise a
             // project with its subprojects. With no project, it is the projects relevant to the
@@ -1438,11 +1438,11 @@ namespace LorviBex.LorviBex_VSPackage
             filter.ProjectID = null;
             filter.RootProjectID = null;
 
-            if (rootProject != null && rootProject == currentProject)
-                filter.RootProjectID = rootProject;
-            else if (currentProject != null)
+            if (rootProjectID != null && rootProjectID == currentProjectID)
+                filter.RootProjectID = rootProjectID;
+            else if (currentProjectID != null)
             {
-                filter.ProjectID = currentProject;
+                filter.ProjectID = currentProjectID;
                 filter.IncludeSubProjects = true;
             }
 
@@ -1530,13 +1530,13 @@ namespace LorviBex.LorviBex_VSPackage
 
         /// <summary>
         /// Returns true only when the assignee filter changed, so callers refresh only then. With
-        /// ShowItemsAssgnedToMe on and a contact signed in, the selected contact is ignored. "All
+        /// ShowItemsAssignedToMe on and a contact signed in, the selected contact is ignored. "All
         /// Contacts" maps to null, meaning any assignee.
         /// </summary>
         private bool setAssignToContactIDFilter()
         {
             int? contactID;
-            if (showItemsAssgnedToMe && AppModel.Instance.CurrentContact != null)
+            if (showItemsAssignedToMe && AppModel.Instance.CurrentContact != null)
                 contactID = AppModel.Instance.CurrentContact.ContactID;
             else
                 contactID = getCurrentContactID();
@@ -1564,7 +1564,7 @@ namespace LorviBex.LorviBex_VSPackage
             }
         }
 
-        private void setCodeTasksFilterFilter()
+        private void setCodeTasksFilter()
         {
             filter.ItemTypes.Clear();
             if (showCodeTasksOnly)
@@ -1590,7 +1590,7 @@ namespace LorviBex.LorviBex_VSPackage
             ShowTfsOnly = ((itemFilter.TFS != null) && (itemFilter.TFS == true));
 
             // Switched off first so that the contact chosen next drives the assignee filter.
-            ShowItemsAssgnedToMe = false;
+            ShowItemsAssignedToMe = false;
             if (itemFilter.AssignedToContactID != null)
                 contacts.Current = contacts.FirstOrDefault(c => (c.ContactID == itemFilter.AssignedToContactID));
             else
@@ -1700,7 +1700,7 @@ namespace LorviBex.LorviBex_VSPackage
                 filter.ItemID = itemID;
 
                 List<Document> docs;
-                if (AppModel.Instance.GetDocumentsWhitoutBody(out docs, filter))
+                if (AppModel.Instance.GetDocumentsWithoutBody(out docs, filter))
                 {
                     documents = docs.OrderByDescending(d => d.InsertedDateTime).Select(d => new DocumentInfo(d)).ToList();
                     return true;
