@@ -486,8 +486,7 @@ namespace LorviBex.LorviBex_VSPackage
         /// </summary>
         protected LorviBexResult LoginOrigin(out Contact loggedContact, string systemID)
         {
-            LorviBexResult result = LorviBexService.Login(systemID, out loggedContact);
-            return result;
+            return LorviBexService.Login(systemID, out loggedContact);
         }
 
 
@@ -502,8 +501,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult LogoffOrigin()
         {
-            LorviBexResult result = LorviBexService.Logoff();
-            return result;
+            return LorviBexService.Logoff();
         }
 
 
@@ -518,8 +516,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult ClientOnlineOrigin()
         {
-            LorviBexResult result = LorviBexService.ClientOnline();
-            return result;
+            return LorviBexService.ClientOnline();
         }
         #endregion
 
@@ -537,8 +534,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetKnownTypesOrigin(out KnownTypes knownTypes)
         {
-            LorviBexResult result = LorviBexService.GetKnownTypes(out knownTypes);
-            return result;
+            return LorviBexService.GetKnownTypes(out knownTypes);
         }
 
 
@@ -553,8 +549,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetRolesOrigin(out List<Role> roles)
         {
-            LorviBexResult result = LorviBexService.GetRoles(out roles);
-            return result;
+            return LorviBexService.GetRoles(out roles);
         }
 
 
@@ -569,8 +564,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetContactRolesOrigin(out List<Role> roles, Int32 contactID)
         {
-            LorviBexResult result = LorviBexService.GetContactRoles(contactID, out roles);
-            return result;
+            return LorviBexService.GetContactRoles(contactID, out roles);
         }
 
 
@@ -585,8 +579,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveRoleOrigin(out Int32 roleID, Role role, List<RolePermission> rolePermissions)
         {
-            LorviBexResult result = LorviBexService.SaveRole(role, rolePermissions, out roleID);
-            return result;
+            return LorviBexService.SaveRole(role, rolePermissions, out roleID);
         }
 
 
@@ -601,8 +594,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteRoleOrigin(Int32 roleID)
         {
-            LorviBexResult result = LorviBexService.DeleteRole(roleID);
-            return result;
+            return LorviBexService.DeleteRole(roleID);
         }
 
 
@@ -617,8 +609,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetPermissionGroupsOrigin(out List<PermissionGroup> groups)
         {
-            LorviBexResult result = LorviBexService.GetPermissionGroups(out groups);
-            return result;
+            return LorviBexService.GetPermissionGroups(out groups);
         }
 
 
@@ -633,8 +624,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetPermissionContactsOrigin(out List<Contact> contacts, Permissions permission)
         {
-            LorviBexResult result = LorviBexService.GetPermissionContacts(permission, out contacts);
-            return result;
+            return LorviBexService.GetPermissionContacts(permission, out contacts);
         }
         #endregion
 
@@ -655,8 +645,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetUsersOrigin(ref string hash, out List<Contact> contacts)
         {
-            LorviBexResult result = LorviBexService.GetUsers(ref hash, out contacts);
-            return result;
+            return LorviBexService.GetUsers(ref hash, out contacts);
         }
         /// <summary>
         /// For cache refreshes. It goes through the Origin method, so no Infolog is shown and the
@@ -678,8 +667,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetContactsOrigin(out List<ContactDTO> contacts, ContactFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetContacts(filter, out contacts);
-            return result;
+            return LorviBexService.GetContacts(filter, out contacts);
         }
 
 
@@ -694,8 +682,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetContactByIDOrigin(out Contact contact, Int32 contactID)
         {
-            LorviBexResult result = LorviBexService.GetContactByID(contactID, out contact);
-            return result;
+            return LorviBexService.GetContactByID(contactID, out contact);
         }
 
 
@@ -710,8 +697,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveContactOrigin(out Int32 contactID, Contact contact)
         {
-            LorviBexResult result = LorviBexService.SaveContact(contact, out contactID);
-            return result;
+            return LorviBexService.SaveContact(contact, out contactID);
         }
 
 
@@ -726,8 +712,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveContactRoleOrigin(out Int32 contactRoleID, ContactRole contactRole)
         {
-            LorviBexResult result = LorviBexService.SaveContactRole(contactRole, out contactRoleID);
-            return result;
+            return LorviBexService.SaveContactRole(contactRole, out contactRoleID);
         }
 
 
@@ -742,8 +727,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteContactRoleOrigin(Int32 contactID, Int32 roleID)
         {
-            LorviBexResult result = LorviBexService.DeleteContactRole(contactID, roleID);
-            return result;
+            return LorviBexService.DeleteContactRole(contactID, roleID);
         }
 
 
@@ -758,8 +742,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteContactOrigin(Int32 contactID)
         {
-            LorviBexResult result = LorviBexService.DeleteContact(contactID);
-            return result;
+            return LorviBexService.DeleteContact(contactID);
         }
 
         public bool GetContactPermissions(out List<RolePermission> rolePermissions, Int32 contactID)
@@ -773,8 +756,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetContactPermissionsOrigin(out List<RolePermission> rolePermissions, Int32 contactID)
         {
-            LorviBexResult result = LorviBexService.GetContactPermissions(contactID, out rolePermissions);
-            return result;
+            return LorviBexService.GetContactPermissions(contactID, out rolePermissions);
         }
         #endregion
 
@@ -792,8 +774,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetCompaniesOrigin(out List<Company> companies)
         {
-            LorviBexResult result = LorviBexService.GetCompanies(out companies);
-            return result;
+            return LorviBexService.GetCompanies(out companies);
         }
 
 
@@ -808,8 +789,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetCompanyByIDOrigin(out Company company, Int32 companyID)
         {
-            LorviBexResult result = LorviBexService.GetCompanyByID(companyID, out company);
-            return result;
+            return LorviBexService.GetCompanyByID(companyID, out company);
         }
 
 
@@ -824,8 +804,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetRelevantCompaniesOrigin(ref string hashValue, out List<Company> companies)
         {
-            LorviBexResult result = LorviBexService.GetRelevantCompanies(ref hashValue, out companies);
-            return result;
+            return LorviBexService.GetRelevantCompanies(ref hashValue, out companies);
         }
         /// <summary>
         /// Same pattern as GetUsersForAppCache, for companies. The hash value is updated in the
@@ -847,8 +826,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveCompanyOrigin(out Int32 companyID, Company company)
         {
-            LorviBexResult result = LorviBexService.SaveCompany(company, out companyID);
-            return result;
+            return LorviBexService.SaveCompany(company, out companyID);
         }
 
 
@@ -863,8 +841,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteCompanyOrigin(Int32 companyID)
         {
-            LorviBexResult result = LorviBexService.DeleteCompany(companyID);
-            return result;
+            return LorviBexService.DeleteCompany(companyID);
         }
         #endregion
 
@@ -884,8 +861,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveItemOrigin(ref Item item)
         {
-            LorviBexResult result = LorviBexService.SaveItem(ref item);
-            return result;
+            return LorviBexService.SaveItem(ref item);
         }
 
         public bool GetItems(out List<ItemDTO> items, ItemFilter filter)
@@ -899,8 +875,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetItemsOrigin(out List<ItemDTO> items, ItemFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetItems(filter, out items);
-            return result;
+            return LorviBexService.GetItems(filter, out items);
         }
 
 
@@ -915,8 +890,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetUnreadTotalsOrigin(out List<UnreadTotal> totals, Int32 forContactID, Nullable<Int32> projectID, Nullable<Int32> worklistID)
         {
-            LorviBexResult result = LorviBexService.GetUnreadTotals(forContactID, projectID, worklistID, out totals);
-            return result;
+            return LorviBexService.GetUnreadTotals(forContactID, projectID, worklistID, out totals);
         }
 
 
@@ -935,8 +909,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SearchItemsOrigin(out List<ItemDTO> items, out ItemFilter suggestedFilter, ItemFilter filter)
         {
-            LorviBexResult result = LorviBexService.SearchItems(filter, out items, out suggestedFilter);
-            return result;
+            return LorviBexService.SearchItems(filter, out items, out suggestedFilter);
         }
         #endregion
 
@@ -958,8 +931,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveProjectOrigin(ref Project project, List<ProjectContact> projectContacts)
         {
-            LorviBexResult result = LorviBexService.SaveProject(ref project, projectContacts);
-            return result;
+            return LorviBexService.SaveProject(ref project, projectContacts);
         }
 
 
@@ -974,8 +946,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetRelevantProjectsOrigin(ref string hashValue, out List<Project> projects)
         {
-            LorviBexResult result = LorviBexService.GetRelevantProjects(ref hashValue, out projects);
-            return result;
+            return LorviBexService.GetRelevantProjects(ref hashValue, out projects);
         }
 
         /// <summary>
@@ -997,8 +968,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetProjectByIDOrigin(out Project project, Int32 projectID)
         {
-            LorviBexResult result = LorviBexService.GetProjectByID(projectID, out project);
-            return result;
+            return LorviBexService.GetProjectByID(projectID, out project);
         }
 
 
@@ -1013,8 +983,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetWorklistsOrigin(ref string hashValue, out List<Worklist> worklists, WorklistFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetWorklists(filter, ref hashValue, out worklists);
-            return result;
+            return LorviBexService.GetWorklists(filter, ref hashValue, out worklists);
         }
         /// <summary>
         /// Takes the filter first, to match the other hash-based cache calls, then forwards to
@@ -1077,8 +1046,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveWorklistOrigin(ref Worklist worklist)
         {
-            LorviBexResult result = LorviBexService.SaveWorklist(ref worklist);
-            return result;
+            return LorviBexService.SaveWorklist(ref worklist);
         }
 
         #endregion
@@ -1097,8 +1065,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetMessagesOrigin(out List<Message> messages, Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.GetMessages(itemID, out messages);
-            return result;
+            return LorviBexService.GetMessages(itemID, out messages);
         }
 
 
@@ -1117,8 +1084,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveMessageOrigin(ref Message message, ItemUpdate itemUpdate)
         {
-            LorviBexResult result = LorviBexService.SaveMessage(ref message, itemUpdate);
-            return result;
+            return LorviBexService.SaveMessage(ref message, itemUpdate);
         }
 
 
@@ -1133,8 +1099,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteMessageOrigin(Int32 messageID)
         {
-            LorviBexResult result = LorviBexService.DeleteMessage(messageID);
-            return result;
+            return LorviBexService.DeleteMessage(messageID);
         }
         #endregion
 
@@ -1152,8 +1117,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetRelevantProjectContactsOrigin(out List<ProjectContact> projectContacts, Nullable<Int32> projectID)
         {
-            LorviBexResult result = LorviBexService.GetRelevantProjectContacts(projectID, out projectContacts);
-            return result;
+            return LorviBexService.GetRelevantProjectContacts(projectID, out projectContacts);
         }
         #endregion
 
@@ -1171,8 +1135,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetProjectsOrigin(out List<Project> projects, ProjectFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetProjects(filter, out projects);
-            return result;
+            return LorviBexService.GetProjects(filter, out projects);
         }
         #endregion
 
@@ -1190,8 +1153,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetTimesheetsOrigin(out List<TimesheetDTO> timesheets, TimesheetFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetTimesheets(filter, out timesheets);
-            return result;
+            return LorviBexService.GetTimesheets(filter, out timesheets);
         }
         #endregion
 
@@ -1209,8 +1171,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SyncLegacyOrigin()
         {
-            LorviBexResult result = LorviBexService.SyncLegacy();
-            return result;
+            return LorviBexService.SyncLegacy();
         }
         #endregion
 
@@ -1228,8 +1189,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetDocumentsWithoutBodyOrigin(out List<Document> loadedDocuments, DocumentFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
-            return result;
+            return LorviBexService.GetDocumentsWhitoutBody(filter, out loadedDocuments);
         }
 
 
@@ -1247,8 +1207,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult AddDocumentOrigin(ref Document document)
         {
-            LorviBexResult result = LorviBexService.AddDocument(ref document);
-            return result;
+            return LorviBexService.AddDocument(ref document);
         }
 
 
@@ -1263,8 +1222,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteDocumentOrigin(Int32 documentID)
         {
-            LorviBexResult result = LorviBexService.DeleteDocument(documentID);
-            return result;
+            return LorviBexService.DeleteDocument(documentID);
         }
 
 
@@ -1279,8 +1237,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetDocumentOrigin(out Document document, Int32 documentID)
         {
-            LorviBexResult result = LorviBexService.GetDocument(documentID, out document);
-            return result;
+            return LorviBexService.GetDocument(documentID, out document);
         }
         #endregion
 
@@ -1302,8 +1259,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SetItemStatusOrigin(List<Int32> itemIDs, ItemStatuses status)
         {
-            LorviBexResult result = LorviBexService.SetItemStatus(itemIDs, status);
-            return result;
+            return LorviBexService.SetItemStatus(itemIDs, status);
         }
 
 
@@ -1318,8 +1274,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SetWorklistOrigin(List<Int32> itemIDs, Int32 worklistID)
         {
-            LorviBexResult result = LorviBexService.SetWorklist(itemIDs, worklistID);
-            return result;
+            return LorviBexService.SetWorklist(itemIDs, worklistID);
         }
 
 
@@ -1334,8 +1289,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult AssignToOrigin(List<Int32> itemIDs, Int32 userID)
         {
-            LorviBexResult result = LorviBexService.AssignTo(itemIDs, userID);
-            return result;
+            return LorviBexService.AssignTo(itemIDs, userID);
         }
         #endregion
 
@@ -1353,8 +1307,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SyncTFSOrigin(Int32 projectID)
         {
-            LorviBexResult result = LorviBexService.SyncTFS(projectID);
-            return result;
+            return LorviBexService.SyncTFS(projectID);
         }
 
 
@@ -1369,8 +1322,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SyncTFSItemOrigin(Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.SyncTFSItem(itemID);
-            return result;
+            return LorviBexService.SyncTFSItem(itemID);
         }
         #endregion
 
@@ -1388,8 +1340,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetTimesheetsTotalOrigin(out List<TimesheetTotal> timesheetTotals, TimesheetTotalFilter filter)
         {
-            LorviBexResult result = LorviBexService.GetTimesheetsTotal(filter, out timesheetTotals);
-            return result;
+            return LorviBexService.GetTimesheetsTotal(filter, out timesheetTotals);
         }
 
 
@@ -1404,8 +1355,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetChargeCodesOrigin(out List<ChargeCode> chargeCodes, Int32 projectID)
         {
-            LorviBexResult result = LorviBexService.GetChargeCodes(projectID, out chargeCodes);
-            return result;
+            return LorviBexService.GetChargeCodes(projectID, out chargeCodes);
         }
 
 
@@ -1420,8 +1370,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetWorkTypesOrigin(out List<WorkType> workTypes)
         {
-            LorviBexResult result = LorviBexService.GetWorkTypes(out workTypes);
-            return result;
+            return LorviBexService.GetWorkTypes(out workTypes);
         }
         #endregion
 
@@ -1439,8 +1388,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetItemOrigin(out Item item, Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.GetItem(itemID, out item);
-            return result;
+            return LorviBexService.GetItem(itemID, out item);
         }
 
 
@@ -1459,8 +1407,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult ItemExistsOrigin(out Boolean exists, Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.ItemExists(itemID, out exists);
-            return result;
+            return LorviBexService.ItemExists(itemID, out exists);
         }
 
 
@@ -1475,8 +1422,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveTimesheetOrigin(Timesheet timesheet, Nullable<DateTime> endOfDateRange)
         {
-            LorviBexResult result = LorviBexService.SaveTimesheet(timesheet, endOfDateRange);
-            return result;
+            return LorviBexService.SaveTimesheet(timesheet, endOfDateRange);
         }
 
 
@@ -1491,8 +1437,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteTimesheetOrigin(Int32 timesheetID)
         {
-            LorviBexResult result = LorviBexService.DeleteTimesheet(timesheetID);
-            return result;
+            return LorviBexService.DeleteTimesheet(timesheetID);
         }
 
 
@@ -1507,8 +1452,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetSystemSettingsOrigin(out List<SystemSetting> systemSettings)
         {
-            LorviBexResult result = LorviBexService.GetSystemSettings(out systemSettings);
-            return result;
+            return LorviBexService.GetSystemSettings(out systemSettings);
         }
 
 
@@ -1527,8 +1471,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SaveSystemSettingsOrigin(out List<SystemSetting> newSystemSettings, List<SystemSetting> systemSettings)
         {
-            LorviBexResult result = LorviBexService.SaveSystemSettings(systemSettings, out newSystemSettings);
-            return result;
+            return LorviBexService.SaveSystemSettings(systemSettings, out newSystemSettings);
         }
 
 
@@ -1543,8 +1486,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetAuditTrailOrigin(out List<AuditTrail> auditTrail, Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.GetAuditTrail(itemID, out auditTrail);
-            return result;
+            return LorviBexService.GetAuditTrail(itemID, out auditTrail);
         }
 
 
@@ -1559,8 +1501,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteItemOrigin(Int32 itemID)
         {
-            LorviBexResult result = LorviBexService.DeleteItem(itemID);
-            return result;
+            return LorviBexService.DeleteItem(itemID);
         }
 
 
@@ -1575,8 +1516,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SetUnreadStatusOrigin(List<Int32> itemIDs, UnreadStatuses unreadStatus)
         {
-            LorviBexResult result = LorviBexService.SetUnreadStatus(itemIDs, unreadStatus);
-            return result;
+            return LorviBexService.SetUnreadStatus(itemIDs, unreadStatus);
         }
 
 
@@ -1591,8 +1531,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteWorklistOrigin(Int32 worklistID)
         {
-            LorviBexResult result = LorviBexService.DeleteWorklist(worklistID);
-            return result;
+            return LorviBexService.DeleteWorklist(worklistID);
         }
 
 
@@ -1607,8 +1546,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult DeleteProjectOrigin(Int32 projectID)
         {
-            LorviBexResult result = LorviBexService.DeleteProject(projectID);
-            return result;
+            return LorviBexService.DeleteProject(projectID);
         }
         #endregion
 
@@ -1626,8 +1564,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult GetActivityLogOrigin(out List<ActivityLogItem> logItems, ActivityLogParams activityLogParams)
         {
-            LorviBexResult result = LorviBexService.GetActivityLog(activityLogParams, out logItems);
-            return result;
+            return LorviBexService.GetActivityLog(activityLogParams, out logItems);
         }
         #endregion
 
@@ -1645,8 +1582,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult ChangeCompanyInTimesheetsOrigin(Int32 projectID, Int32 oldCompanyID, Int32 newCompanyID)
         {
-            LorviBexResult result = LorviBexService.ChangeCompanyInTimesheets(projectID, oldCompanyID, newCompanyID);
-            return result;
+            return LorviBexService.ChangeCompanyInTimesheets(projectID, oldCompanyID, newCompanyID);
         }
 
 
@@ -1661,8 +1597,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SetArchivedStatusOrigin(Int32 workListID)
         {
-            LorviBexResult result = LorviBexService.SetArchivedStatus(workListID);
-            return result;
+            return LorviBexService.SetArchivedStatus(workListID);
         }
 
 
@@ -1677,8 +1612,7 @@ namespace LorviBex.LorviBex_VSPackage
         }
         protected LorviBexResult SetProjectOrigin(List<Int32> itemIDs, Int32 projectID)
         {
-            LorviBexResult result = LorviBexService.SetProject(itemIDs, projectID);
-            return result;
+            return LorviBexService.SetProject(itemIDs, projectID);
         }
         #endregion
 
