@@ -601,7 +601,7 @@ namespace WPFToolkitEx
             format.Name = Convert.ToString(column.GetValue(ControlBehavior.ControlIDProperty));
             if (string.IsNullOrEmpty(format.Name))
             {
-                string source = getDataGridColumnBidningSource(column); //format.Source wasn't used since it might wrongly remove source from header columns
+                string source = getDataGridColumnBindingSource(column); //format.Source wasn't used since it might wrongly remove source from header columns
 
                 format.Source = source;
             }
@@ -615,7 +615,7 @@ namespace WPFToolkitEx
             return format;
         }
 
-        private string getDataGridColumnBidningSource(DataGridColumn column)
+        private string getDataGridColumnBindingSource(DataGridColumn column)
         {
             if (column is DataGridBoundColumn)
             {
@@ -681,7 +681,7 @@ namespace WPFToolkitEx
                         if (string.IsNullOrEmpty(column.Source))
                             continue;
 
-                        string source = getDataGridColumnBidningSource(gridColumn);
+                        string source = getDataGridColumnBindingSource(gridColumn);
                         if (source != column.Source)
                             continue;
                     }
