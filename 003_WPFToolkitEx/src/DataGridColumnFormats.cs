@@ -139,19 +139,19 @@ namespace WPFToolkitEx
     }
 
     /// <summary>
-    /// Matched entries are removed from columns2, so the caller's list is changed. Duplicates must
-    /// match one for one. Extra entries left in columns2 still return true.
+    /// Matched entries are removed from currentColumns, so the caller's list is changed. Duplicates must
+    /// match one for one. Extra entries left in currentColumns still return true.
     /// </summary>
-    public static bool AreColumnsEqual(List<ColumnFormat> columns1, List<ColumnFormat> columns2)
+    public static bool AreColumnsEqual(List<ColumnFormat> expectedColumns, List<ColumnFormat> currentColumns)
     {
-      for (int i = 0; i < columns1.Count; i++)
+      for (int i = 0; i < expectedColumns.Count; i++)
       {
         bool found = false;
-        for (int j = 0; j < columns2.Count; j++)
+        for (int j = 0; j < currentColumns.Count; j++)
         {
-          if (columns2[j].IsEqual(columns1[i]))
+          if (currentColumns[j].IsEqual(expectedColumns[i]))
           {
-            columns2.RemoveAt(j);
+            currentColumns.RemoveAt(j);
             found = true;
             break;
           }
