@@ -12,7 +12,7 @@ namespace WPFToolkitEx
     }
 
     public DecimalUpDown()
-      : base( decimal.Parse, d => d, ( v1, v2 ) => v1 < v2, ( v1, v2 ) => v1 > v2 )
+      : base( decimal.Parse, d => d, ( left, right ) => left < right, ( left, right ) => left > right )
     {
     }
 

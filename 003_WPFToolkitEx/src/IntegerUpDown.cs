@@ -10,7 +10,7 @@ namespace WPFToolkitEx
     }
 
     public IntegerUpDown()
-      : base( int.Parse, decimal.ToInt32, ( v1, v2 ) => v1 < v2, ( v1, v2 ) => v1 > v2 )
+      : base( int.Parse, decimal.ToInt32, ( left, right ) => left < right, ( left, right ) => left > right )
     {
     }
 
