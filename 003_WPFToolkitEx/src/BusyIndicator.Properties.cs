@@ -17,7 +17,7 @@ namespace WPFToolkitEx
         /// Non-null while a storyboard runs on the ellipse. It is the guard against starting a
         /// second one and the handle used to stop it.
         /// </summary>
-        private Storyboard runningAnnimation = null;
+        private Storyboard runningAnimation = null;
         private Ellipse ellipse;
 
 

@@ -64,7 +64,7 @@ namespace WPFToolkitEx
                 return;
 
             // Prevents a second storyboard from starting while one is already running.
-            if (runningAnnimation != null)
+            if (runningAnimation != null)
                 return;
 
             Storyboard sb = this.Storyboard;
@@ -72,17 +72,17 @@ namespace WPFToolkitEx
             {
                 // isControllable is true so that Stop(ellipse) can halt it later.
                 sb.Begin(ellipse, true);
-                runningAnnimation = sb;
+                runningAnimation = sb;
             }
         }
 
         private void stopAnimation()
         {
-            if (runningAnnimation != null)
+            if (runningAnimation != null)
             {
-                runningAnnimation.Stop(ellipse);
+                runningAnimation.Stop(ellipse);
                 // Cleared so the next time the control is shown, the animation starts again.
-                runningAnnimation = null;
+                runningAnimation = null;
             }
         }
         #endregion
