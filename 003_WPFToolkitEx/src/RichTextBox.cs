@@ -212,10 +212,10 @@ namespace WPFToolkitEx
       {
         var content = new TextRange( _richTextBox.Document.ContentStart, _richTextBox.Document.ContentEnd );
 
-        using( var memoryStrem = new MemoryStream() )
+        using( var memoryStream = new MemoryStream() )
         {
-          content.Save( memoryStrem, DataFormats.Rtf );
-          rtf = Encoding.UTF8.GetString( memoryStrem.ToArray() );
+          content.Save( memoryStream, DataFormats.Rtf );
+          rtf = Encoding.UTF8.GetString( memoryStream.ToArray() );
         }
       }
 
@@ -230,10 +230,10 @@ namespace WPFToolkitEx
       {
         var content = new TextRange( _richTextBox.Document.ContentStart, _richTextBox.Document.ContentEnd );
 
-        using( var memoryStrem = new MemoryStream() )
+        using( var memoryStream = new MemoryStream() )
         {
-          XamlWriter.Save( _richTextBox.Document, memoryStrem );
-          var xaml = Encoding.UTF8.GetString( memoryStrem.ToArray() );
+          XamlWriter.Save( _richTextBox.Document, memoryStream );
+          var xaml = Encoding.UTF8.GetString( memoryStream.ToArray() );
 
           var mc = new MarkupConverter();
           html = mc.ConvertXamlToHtml( xaml, writeAttribute );
@@ -256,10 +256,10 @@ namespace WPFToolkitEx
       {
         var content = new TextRange( _richTextBox.Document.ContentStart, _richTextBox.Document.ContentEnd );
 
-        using( var memoryStrem = new MemoryStream() )
+        using( var memoryStream = new MemoryStream() )
         {
-          content.Save( memoryStrem, DataFormats.Xaml );
-          xaml = Encoding.UTF8.GetString( memoryStrem.ToArray() );
+          content.Save( memoryStream, DataFormats.Xaml );
+          xaml = Encoding.UTF8.GetString( memoryStream.ToArray() );
         }
       }
 
