@@ -95,11 +95,11 @@ namespace WPFToolkitEx
         // The column headers presenter is looked up each time the template is applied; handlers
         // from an earlier application are removed first so none is added twice.
         if (ColumnHeadersPresenter != null)
-          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged -= columnHeadersPresenterIemContainerGenerator_StatusChanged;
+          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged -= columnHeadersPresenterItemContainerGenerator_StatusChanged;
         ColumnHeadersPresenter = VisualTree.GetFirstVisualChild<DataGridColumnHeadersPresenter>(ParentDataGrid);
         if (ColumnHeadersPresenter != null)
         {
-          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged += columnHeadersPresenterIemContainerGenerator_StatusChanged;
+          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged += columnHeadersPresenterItemContainerGenerator_StatusChanged;
         }
         dataGrid.Columns.CollectionChanged -= columns_CollectionChanged;
         dataGrid.Columns.CollectionChanged += columns_CollectionChanged;
@@ -121,7 +121,7 @@ namespace WPFToolkitEx
     /// Once header containers exist, each group is told to refresh so it can find the header
     /// elements it spans.
     /// </summary>
-    void columnHeadersPresenterIemContainerGenerator_StatusChanged(object sender, EventArgs e)
+    void columnHeadersPresenterItemContainerGenerator_StatusChanged(object sender, EventArgs e)
     {
       if (this.ItemsSource != null &&
         this.ColumnHeadersPresenter.ItemContainerGenerator.Status == GeneratorStatus.ContainersGenerated)
