@@ -16,7 +16,7 @@ namespace WPFToolkitEx {
                                                          typeof(DataGrid), typeof(NavigationBar),
                                                          new PropertyMetadata(delegate(DependencyObject obj, DependencyPropertyChangedEventArgs args) {
                                                                                 NavigationBar navBar = (NavigationBar) obj;
-                                                                                navBar.dettachFromDataGrid (args.OldValue as DataGrid);
+                                                                                navBar.detachFromDataGrid (args.OldValue as DataGrid);
                                                                                 navBar.attachToDataGrid (args.NewValue as DataGrid);
                                                                               }));
 
@@ -32,7 +32,7 @@ namespace WPFToolkitEx {
         /// <summary>
         /// Clearing returns each button's IsEnabled to its default of true.
         /// </summary>
-        void dettachFromDataGrid(DataGrid oldDataGrid) {
+        void detachFromDataGrid(DataGrid oldDataGrid) {
             if (oldDataGrid == null)
                 return;
             BindingOperations.ClearBinding (btnFirst, IsEnabledProperty);
