@@ -648,13 +648,13 @@ namespace WPFToolkitEx
                 {
                     var strItemToRemove = itemToString(itemToRemove);
                     // The comma is fixed here even when Separator is set to another value.
-                    var strItemWithComa = strItemToRemove + ",";
-                    var strItemWithComaBefore = "," + strItemWithComa;
+                    var strItemWithComma = strItemToRemove + ",";
+                    var strItemWithCommaBefore = "," + strItemWithComma;
 
-                    if (editText.StartsWith(strItemWithComa))
-                        editText = editText.Remove(0, strItemWithComa.Length);
-                    else if (editText.Contains(strItemWithComaBefore))
-                        editText = editText.Replace(strItemWithComaBefore, ",");
+                    if (editText.StartsWith(strItemWithComma))
+                        editText = editText.Remove(0, strItemWithComma.Length);
+                    else if (editText.Contains(strItemWithCommaBefore))
+                        editText = editText.Replace(strItemWithCommaBefore, ",");
                     else if (editText == strItemToRemove || editText.EndsWith("," + strItemToRemove))
                         editText = editText.Remove(editText.Length - strItemToRemove.Length);
                 }
