@@ -88,7 +88,7 @@ namespace WPFToolkitEx
     /// Inverses Boolean value.
     /// </summary>
     [ValueConversion(typeof(Boolean), typeof(Boolean))]
-    public class BoolInvenrseConverter : IValueConverter
+    public class BoolInverseConverter : IValueConverter
     {
         #region IValueConverter Members
 

@@ -50,7 +50,7 @@ namespace WPFToolkitEx {
             var binding = new Binding ("IsBusy") {
                 Source = newDataGrid,
                 UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                Converter = boolInvenrseConverter
+                Converter = boolInverseConverter
                 , FallbackValue = true
             };
 
@@ -107,6 +107,6 @@ namespace WPFToolkitEx {
                     DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], DataGrid.Columns.FirstOrDefault());
                 }
         }
-        static BoolInvenrseConverter boolInvenrseConverter = new BoolInvenrseConverter();
+        static BoolInverseConverter boolInverseConverter = new BoolInverseConverter();
     }
 }
