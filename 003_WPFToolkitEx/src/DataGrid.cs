@@ -459,22 +459,22 @@ namespace WPFToolkitEx
 
             if (newList is IList)
             {
-                IList list = this.SelectedItems;
-                IList selected = (IList)newList;
+                IList selectedItems = this.SelectedItems;
+                IList newItems = (IList)newList;
 
                 // Backwards for the same index-shift reason; items in SelectedItems but absent
                 // from the new list are unselected.
-                for (int i = list.Count - 1; i >= 0; i--)
+                for (int i = selectedItems.Count - 1; i >= 0; i--)
                 {
-                    object v = list[i];
-                    if (!selected.Contains(v))
-                        list.RemoveAt(i);
+                    object v = selectedItems[i];
+                    if (!newItems.Contains(v))
+                        selectedItems.RemoveAt(i);
                 }
 
-                foreach(var v in selected)
+                foreach(var v in newItems)
                 {
-                    if (!list.Contains(v))
-                        list.Add(v);
+                    if (!selectedItems.Contains(v))
+                        selectedItems.Add(v);
                 }
             }
 
