@@ -38,11 +38,11 @@ namespace WPFToolkitEx
                 {
                     headerDataTemplate = new DataTemplate();
 
-                    FrameworkElementFactory headerCheckBox = new FrameworkElementFactory(typeof(CheckBox));
-                    headerCheckBox.SetValue(FrameworkElement.MarginProperty, new Thickness(0));
-                    headerCheckBox.SetValue(Control.PaddingProperty, new Thickness(0));
+                    FrameworkElementFactory headerCheckBoxFactory = new FrameworkElementFactory(typeof(CheckBox));
+                    headerCheckBoxFactory.SetValue(FrameworkElement.MarginProperty, new Thickness(0));
+                    headerCheckBoxFactory.SetValue(Control.PaddingProperty, new Thickness(0));
                     // The header check box is collapsed while the grid has no items.
-                    headerCheckBox.SetBinding(UIElement.VisibilityProperty, new Binding("Items.Count")
+                    headerCheckBoxFactory.SetBinding(UIElement.VisibilityProperty, new Binding("Items.Count")
                         {
                             Converter = new DataGridItemsToVisibilityConverter(),
                             RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor, typeof(DataGrid), 1),
@@ -50,12 +50,12 @@ namespace WPFToolkitEx
                             UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
                     });
 
-                    headerCheckBox.AddHandler(CheckBox.LoadedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Loaded));
-                    headerCheckBox.AddHandler(CheckBox.UnloadedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Unloaded));
-                    headerCheckBox.AddHandler(CheckBox.CheckedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Checked));
-                    headerCheckBox.AddHandler(CheckBox.UncheckedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Unchecked));
+                    headerCheckBoxFactory.AddHandler(CheckBox.LoadedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Loaded));
+                    headerCheckBoxFactory.AddHandler(CheckBox.UnloadedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Unloaded));
+                    headerCheckBoxFactory.AddHandler(CheckBox.CheckedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Checked));
+                    headerCheckBoxFactory.AddHandler(CheckBox.UncheckedEvent, new RoutedEventHandler(multiSelectDataGridColumnHeader_Unchecked));
 
-                    headerDataTemplate.VisualTree = headerCheckBox;
+                    headerDataTemplate.VisualTree = headerCheckBoxFactory;
                 }
                 return headerDataTemplate;
             }
