@@ -788,14 +788,14 @@ namespace WPFToolkitEx
         /// </summary>
         private void selectItemsByMask(string mask)
         {
-            var oldItems = ItemsSource;
-            if (oldItems == null) return;
+            var itemsSource = ItemsSource;
+            if (itemsSource == null) return;
 
             var splitted = mask.Split(new string[] { this.Separator }, StringSplitOptions.RemoveEmptyEntries);
 
             var newSelection = new List<object>();
 
-            foreach (var item in oldItems)
+            foreach (var item in itemsSource)
             {
                 if (item == null) continue;
 
