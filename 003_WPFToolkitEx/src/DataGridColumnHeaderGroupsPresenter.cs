@@ -274,24 +274,24 @@ namespace WPFToolkitEx
 
     void subscribeGroupChanged(System.Collections.IList columns)
     {
-      foreach (var e in columns)
+      foreach (var column in columns)
       {
         DependencyPropertyDescriptor dptr = DependencyPropertyDescriptor.FromProperty(DataGridColumns.GroupIDProperty, typeof(System.Windows.Controls.DataGridColumn));
         // Removing before adding prevents a column that is reported twice from getting a duplicate
         // handler, which would rebuild the groups twice.
-        dptr.RemoveValueChanged(e, columnGroupIDChanged);
-        dptr.AddValueChanged(e, columnGroupIDChanged);
-        if (!subscribedColumns.Contains(e)) subscribedColumns.Add(e);
+        dptr.RemoveValueChanged(column, columnGroupIDChanged);
+        dptr.AddValueChanged(column, columnGroupIDChanged);
+        if (!subscribedColumns.Contains(column)) subscribedColumns.Add(column);
       }
     }
 
     void unsubscribeGroupChanged(System.Collections.IList columns)
     {
-      foreach (var e in columns)
+      foreach (var column in columns)
       {
         DependencyPropertyDescriptor dptr = DependencyPropertyDescriptor.FromProperty(DataGridColumns.GroupIDProperty, typeof(System.Windows.Controls.DataGridColumn));
-        dptr.RemoveValueChanged(e, columnGroupIDChanged);
-        subscribedColumns.Remove(e);
+        dptr.RemoveValueChanged(column, columnGroupIDChanged);
+        subscribedColumns.Remove(column);
       }
     }
 
