@@ -98,11 +98,11 @@ namespace WPFToolkitEx {
         /// which is null when the grid has none.
         /// </summary>
         void showDataGridCurrentRow() {
-            DataGridCellInfo dataRow = DataGrid.CurrentCell;
-                if(dataRow.Column != null) {
+            DataGridCellInfo currentCell = DataGrid.CurrentCell;
+                if(currentCell.Column != null) {
                     DataGrid.CurrentCell = new DataGridCellInfo(DataGrid.Items[DataGrid.SelectedIndex],
-                    dataRow.Column);
-                    DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], dataRow.Column);
+                    currentCell.Column);
+                    DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], currentCell.Column);
                 } else {
                     DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], DataGrid.Columns.FirstOrDefault());
                 }
