@@ -166,26 +166,26 @@ namespace WPFToolkitEx {
         /// Implode animates implodeFrom to implodeTo, and Explode gets the same pair reversed. For
         /// example, scale goes 3.2 to 1.0 and back.
         /// </summary>
-        void AddStoryboardTextBlockAnimation(TextBlock textEffect, string property, double implodeFrom,
+        void AddStoryboardTextBlockAnimation(TextBlock textBlock, string property, double implodeFrom,
                                              double implodeTo) {
-            var animation = CreateDoubleAnimationForTextBlock (textEffect, property, implodeFrom, implodeTo);
+            var animation = CreateDoubleAnimationForTextBlock (textBlock, property, implodeFrom, implodeTo);
             animation.Duration = Duration;
             implodeStoryboard.Children.Add (animation);
 
-            animation = CreateDoubleAnimationForTextBlock  (textEffect, property, implodeTo, implodeFrom);
+            animation = CreateDoubleAnimationForTextBlock  (textBlock, property, implodeTo, implodeFrom);
             animation.Duration = Duration;
             explodeStoryboard.Children.Add (animation);
         }
 
-        static DoubleAnimation CreateDoubleAnimationForTextBlock (TextBlock textEffect, string property, double from,
+        static DoubleAnimation CreateDoubleAnimationForTextBlock (TextBlock textBlock, string property, double from,
                                                                        double to) {
             var doubleAnimation = new DoubleAnimation {From = from, To = to};
-            Storyboard.SetTarget (doubleAnimation, textEffect);
+            Storyboard.SetTarget (doubleAnimation, textBlock);
             Storyboard.SetTargetProperty (doubleAnimation, new PropertyPath (property));
             return doubleAnimation;
         }
 
-        void AddTransformationsToTextBlock(TextBlock run) {
+        void AddTransformationsToTextBlock(TextBlock textBlock) {
             var scale = new ScaleTransform {CenterX = 0.5, CenterY = 0.5};
             var translate = new TranslateTransform ();
             var rotate = new RotateTransform ();
@@ -197,7 +197,7 @@ namespace WPFToolkitEx {
                 transformFactors.ApplyTo (rotate);
             }
 
-            run.RenderTransform = new TransformGroup {
+            textBlock.RenderTransform = new TransformGroup {
                 Children = new TransformCollection { scale, translate, rotate }
             };
         }
