@@ -199,10 +199,10 @@ namespace WPFToolkitEx
                 toggleButton.Click += expandButton_Click;
 
             if (separator != null)
-                separator.MouseDown -= separatorBorder_MouseDown;
+                separator.MouseDown -= separator_MouseDown;
             separator = GetTemplateChild("separator") as DockPanel;
             if (separator != null)
-                separator.MouseDown += separatorBorder_MouseDown;
+                separator.MouseDown += separator_MouseDown;
 
             setContent(Content);
             // Applies the current state to the new template and raises StateChanged even though
@@ -210,7 +210,7 @@ namespace WPFToolkitEx
             setState(IsExpanded);
         }
 
-        private void separatorBorder_MouseDown(object sender, MouseButtonEventArgs e)
+        private void separator_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // The toggle button follows the new state, so checked means expanded as it does
             // when the button itself is clicked.
