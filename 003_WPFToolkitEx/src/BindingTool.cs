@@ -53,8 +53,7 @@ namespace WPFToolkitEx
                 // ValidationRule instances.
                 foreach (var item in oldBinding.ValidationRules)
                 {
-                    ValidationRule vr = item as ValidationRule;
-                    newBinding.ValidationRules.Add(vr);
+                    newBinding.ValidationRules.Add(item);
                 }
                 return newBinding;
             }
@@ -88,17 +87,15 @@ namespace WPFToolkitEx
                 //validation rule
                 foreach (var item in oldMultiBinding.ValidationRules)
                 {
-                    ValidationRule vr = item as ValidationRule;
-                    newMultiBinding.ValidationRules.Add(vr);
+                    newMultiBinding.ValidationRules.Add(item);
                 }
 
                 //single binding
                 foreach (var item in oldMultiBinding.Bindings)
                 {
-                    BindingBase bb = item as BindingBase;
                     // Children keep their original order because the multi-value converter
                     // receives the values by position.
-                    newMultiBinding.Bindings.Add(CloneBinding(bb, source));
+                    newMultiBinding.Bindings.Add(CloneBinding(item, source));
                 }
                 return newMultiBinding;
             }
@@ -118,10 +115,9 @@ namespace WPFToolkitEx
                 //single bindding
                 foreach (var item in oldPriorityBinding.Bindings)
                 {
-                    BindingBase bb = item as BindingBase;
                     // Order matters here: PriorityBinding tries its children in sequence, and the
                     // first one that yields a value wins.
-                    newPriorityBinding.Bindings.Add(CloneBinding(bb, source));
+                    newPriorityBinding.Bindings.Add(CloneBinding(item, source));
                 }
                 return newPriorityBinding;
             }
