@@ -230,8 +230,7 @@ namespace WPFToolkitEx
                 {
                     // Index is the position in Columns, not DisplayIndex, matching the generator
                     // order of the cells presenter.
-                    DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
-                    return cell;
+                    return (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 }
                 return null;
             }
@@ -406,8 +405,7 @@ namespace WPFToolkitEx
             int column_index = Columns.IndexOf(column);
             if (row != null && column_index >= 0)
             {
-                DataGridCell cell = GetCell(row, column_index);
-                return cell;
+                return GetCell(row, column_index);
             }
             return null;
         }

@@ -245,11 +245,10 @@ namespace WPFToolkitEx
       var currentList = new List<System.Windows.Controls.DataGridColumn>();
       for (int i = from; i <= to; i++) currentList.Add(columns[i]);
       // Each group keeps a link to the group before it.
-      var headerGroup = new DataGridHeaderGroup(this.ParentDataGrid, currentList, previousHeaderGroup)
+      return new DataGridHeaderGroup(this.ParentDataGrid, currentList, previousHeaderGroup)
       {
         Content = groupID
       };
-      return headerGroup;
     }
 
     internal void NotifyPropertyChanged(DependencyObject d, string propertyName, DependencyPropertyChangedEventArgs e)

@@ -240,8 +240,7 @@ namespace WPFToolkitEx
                 upDown.SelectAllOnGotFocus = true;
                 upDown.Focus();
 
-                var value = upDown.Value;
-                return value;
+                return upDown.Value;
             }
 
             return base.PrepareCellForEdit( editingElement, editingEventArgs );
