@@ -721,10 +721,7 @@ namespace WPFToolkitEx
             var splittedText = getSplittedText(out editText);
             if (SelectionMode == DataGridSelectionMode.Single)
             {
-                if (IsEditable && !resetText)
-                {
-                }
-                else
+                if (!IsEditable || resetText)
                     showText(itemToString(SelectedItem));
             }
             else if (SelectionMode == DataGridSelectionMode.Extended && SelectedItems != null)
