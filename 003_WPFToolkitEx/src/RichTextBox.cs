@@ -176,7 +176,7 @@ namespace WPFToolkitEx
         var content = position.GetTextInRun( LogicalDirection.Forward );
         if( !string.IsNullOrWhiteSpace( content ) )
         {
-          var index = content.LastIndexOf( find, StringComparison.InvariantCultureIgnoreCase ); ;
+          var index = content.LastIndexOf( find, StringComparison.InvariantCultureIgnoreCase );
           while( index != -1 )
           {
             var findStart = position.GetPositionAtOffset( index, LogicalDirection.Forward );
