@@ -1,6 +1,4 @@
 using System;
-using CLI = System.Collections;
-using SysEval = System.Collections.Generic;
 
 namespace WPFToolkitEx
 {

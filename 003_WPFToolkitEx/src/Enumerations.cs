@@ -1,4 +1,3 @@
-using CLI = System.Collections;
 using System;
 
 namespace WPFToolkitEx

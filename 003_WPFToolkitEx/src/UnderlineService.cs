@@ -4,8 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-using CLI = System.Collections;
-using SysEval = System.Collections.Generic;
+using Generic = System.Collections.Generic;
 
 namespace WPFToolkitEx
 { 
@@ -177,7 +176,7 @@ namespace WPFToolkitEx
       return false;
     }
 
-    private static readonly SysEval::Dictionary<Object, ItemsControl> itemsControls = new SysEval::Dictionary<Object, ItemsControl>();
+    private static readonly Generic::Dictionary<Object, ItemsControl> itemsControls = new Generic::Dictionary<Object, ItemsControl>();
 
     private static void comboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
