@@ -520,7 +520,7 @@ namespace WPFToolkitEx
             XElement element = XElement.Parse(defaultSiteFormat);
             List<ColumnFormat> columns = new List<ColumnFormat>();
 
-            List<XElement> cols = element.Elements("col").ToList();
+            List<XElement> cols = element.Elements(DataGridFormat.ColumnTag).ToList();
             foreach (var col in cols)
             {
                 ColumnFormat c = ColumnFormat.Load(col);
@@ -582,7 +582,7 @@ namespace WPFToolkitEx
 
         private XElement saveFormat()
         {
-            XElement element = new XElement("format");
+            XElement element = new XElement(DataGridFormat.FormatTag);
             List<ColumnFormat> columns = getCurrentColumnsFormat(false);
             foreach (ColumnFormat column in columns)
                 element.Add(column.Save());
@@ -649,7 +649,7 @@ namespace WPFToolkitEx
         {
             List<ColumnFormat> columns = new List<ColumnFormat>();
 
-            List<XElement> cols = element.Elements("col").ToList();
+            List<XElement> cols = element.Elements(DataGridFormat.ColumnTag).ToList();
             foreach (var col in cols)
             {
                 ColumnFormat c = ColumnFormat.Load(col);

@@ -38,15 +38,15 @@ namespace WPFToolkitEx
 
     public XElement Save()
     {
-      XElement xColumn = new XElement("col");
-      if (!string.IsNullOrEmpty(this.Name)) xColumn.SetAttributeValue("Name", this.Name);
-      if (!string.IsNullOrEmpty(this.Source)) xColumn.SetAttributeValue("Source", this.Source);
+      XElement xColumn = new XElement(DataGridFormat.ColumnTag);
+      if (!string.IsNullOrEmpty(this.Name)) xColumn.SetAttributeValue(DataGridFormat.NameAttr, this.Name);
+      if (!string.IsNullOrEmpty(this.Source)) xColumn.SetAttributeValue(DataGridFormat.SourceAttr, this.Source);
       // Visibility is written as 1 for Visible and 0 for anything else, so Hidden reloads as
       // Collapsed.
-      if (this.Visibility.HasValue) xColumn.Add(new XElement("v", this.Visibility.GetValueOrDefault() == System.Windows.Visibility.Visible ? 1 : 0));
+      if (this.Visibility.HasValue) xColumn.Add(new XElement(DataGridFormat.VisibilityTag, this.Visibility.GetValueOrDefault() == System.Windows.Visibility.Visible ? 1 : 0));
       // Null width or index is written as an empty element, which Load then ignores.
-      xColumn.Add(new XElement("w", this.Width));
-      xColumn.Add(new XElement("o", this.DisplayIndex));
+      xColumn.Add(new XElement(DataGridFormat.WidthTag, this.Width));
+      xColumn.Add(new XElement(DataGridFormat.OrderTag, this.DisplayIndex));
       return xColumn;
     }
 
@@ -54,10 +54,10 @@ namespace WPFToolkitEx
     {
       ColumnFormat format = new ColumnFormat();
 
-      XAttribute xName = xColumn.Attribute("Name");
+      XAttribute xName = xColumn.Attribute(DataGridFormat.NameAttr);
       if (xName == null)
       {
-        XAttribute xSource = xColumn.Attribute("Source");
+        XAttribute xSource = xColumn.Attribute(DataGridFormat.SourceAttr);
         // An entry with neither Name nor Source cannot be matched to a column and is dropped.
         if (xSource == null) return null;
         format.Source = xSource.Value;
@@ -68,7 +68,7 @@ namespace WPFToolkitEx
       }
 
       {
-        XElement xWidth = xColumn.Element("w");
+        XElement xWidth = xColumn.Element(DataGridFormat.WidthTag);
         if (xWidth != null)
         {
           // Width strings follow DataGridLength text: "Auto", "*", "2.5*" or a pixel number;
@@ -100,7 +100,7 @@ namespace WPFToolkitEx
       }
 
       {
-        XElement xIsVisible = xColumn.Element("v");
+        XElement xIsVisible = xColumn.Element(DataGridFormat.VisibilityTag);
         if (xIsVisible != null)
         {
           byte isVisible;
@@ -114,7 +114,7 @@ namespace WPFToolkitEx
       }
 
       {
-        XElement xIndex = xColumn.Element("o");
+        XElement xIndex = xColumn.Element(DataGridFormat.OrderTag);
         if (xIndex != null)
         {
           int displayIndex;
