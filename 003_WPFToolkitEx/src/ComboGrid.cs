@@ -648,13 +648,13 @@ namespace WPFToolkitEx
                 {
                     var strItemToRemove = itemToString(itemToRemove);
                     // The comma is fixed here even when Separator is set to another value.
-                    var strItemWithComa = strItemToRemove + ",";
-                    var strItemWithComaBefore = "," + strItemWithComa;
+                    var strItemWithComma = strItemToRemove + ",";
+                    var strItemWithCommaBefore = "," + strItemWithComma;
 
-                    if (editText.StartsWith(strItemWithComa))
-                        editText = editText.Remove(0, strItemWithComa.Length);
-                    else if (editText.Contains(strItemWithComaBefore))
-                        editText = editText.Replace(strItemWithComaBefore, ",");
+                    if (editText.StartsWith(strItemWithComma))
+                        editText = editText.Remove(0, strItemWithComma.Length);
+                    else if (editText.Contains(strItemWithCommaBefore))
+                        editText = editText.Replace(strItemWithCommaBefore, ",");
                     else if (editText == strItemToRemove || editText.EndsWith("," + strItemToRemove))
                         editText = editText.Remove(editText.Length - strItemToRemove.Length);
                 }
@@ -721,10 +721,7 @@ namespace WPFToolkitEx
             var splittedText = getSplittedText(out editText);
             if (SelectionMode == DataGridSelectionMode.Single)
             {
-                if (IsEditable && !resetText)
-                {
-                }
-                else
+                if (!IsEditable || resetText)
                     showText(itemToString(SelectedItem));
             }
             else if (SelectionMode == DataGridSelectionMode.Extended && SelectedItems != null)
@@ -788,14 +785,14 @@ namespace WPFToolkitEx
         /// </summary>
         private void selectItemsByMask(string mask)
         {
-            var oldItems = ItemsSource;
-            if (oldItems == null) return;
+            var itemsSource = ItemsSource;
+            if (itemsSource == null) return;
 
             var splitted = mask.Split(new string[] { this.Separator }, StringSplitOptions.RemoveEmptyEntries);
 
             var newSelection = new List<object>();
 
-            foreach (var item in oldItems)
+            foreach (var item in itemsSource)
             {
                 if (item == null) continue;
 

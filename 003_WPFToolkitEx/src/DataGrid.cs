@@ -230,8 +230,7 @@ namespace WPFToolkitEx
                 {
                     // Index is the position in Columns, not DisplayIndex, matching the generator
                     // order of the cells presenter.
-                    DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
-                    return cell;
+                    return (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 }
                 return null;
             }
@@ -406,8 +405,7 @@ namespace WPFToolkitEx
             int column_index = Columns.IndexOf(column);
             if (row != null && column_index >= 0)
             {
-                DataGridCell cell = GetCell(row, column_index);
-                return cell;
+                return GetCell(row, column_index);
             }
             return null;
         }
@@ -459,22 +457,22 @@ namespace WPFToolkitEx
 
             if (newList is IList)
             {
-                IList list = this.SelectedItems;
-                IList selected = (IList)newList;
+                IList selectedItems = this.SelectedItems;
+                IList newItems = (IList)newList;
 
                 // Backwards for the same index-shift reason; items in SelectedItems but absent
                 // from the new list are unselected.
-                for (int i = list.Count - 1; i >= 0; i--)
+                for (int i = selectedItems.Count - 1; i >= 0; i--)
                 {
-                    object v = list[i];
-                    if (!selected.Contains(v))
-                        list.RemoveAt(i);
+                    object v = selectedItems[i];
+                    if (!newItems.Contains(v))
+                        selectedItems.RemoveAt(i);
                 }
 
-                foreach(var v in selected)
+                foreach(var v in newItems)
                 {
-                    if (!list.Contains(v))
-                        list.Add(v);
+                    if (!selectedItems.Contains(v))
+                        selectedItems.Add(v);
                 }
             }
 
@@ -522,7 +520,7 @@ namespace WPFToolkitEx
             XElement element = XElement.Parse(defaultSiteFormat);
             List<ColumnFormat> columns = new List<ColumnFormat>();
 
-            List<XElement> cols = element.Elements("col").ToList();
+            List<XElement> cols = element.Elements(DataGridFormat.ColumnTag).ToList();
             foreach (var col in cols)
             {
                 ColumnFormat c = ColumnFormat.Load(col);
@@ -584,7 +582,7 @@ namespace WPFToolkitEx
 
         private XElement saveFormat()
         {
-            XElement element = new XElement("format");
+            XElement element = new XElement(DataGridFormat.FormatTag);
             List<ColumnFormat> columns = getCurrentColumnsFormat(false);
             foreach (ColumnFormat column in columns)
                 element.Add(column.Save());
@@ -601,7 +599,7 @@ namespace WPFToolkitEx
             format.Name = Convert.ToString(column.GetValue(ControlBehavior.ControlIDProperty));
             if (string.IsNullOrEmpty(format.Name))
             {
-                string source = getDataGridColumnBidningSource(column); //format.Source wasn't used since it might wrongly remove source from header columns
+                string source = getDataGridColumnBindingSource(column); //format.Source wasn't used since it might wrongly remove source from header columns
 
                 format.Source = source;
             }
@@ -615,7 +613,7 @@ namespace WPFToolkitEx
             return format;
         }
 
-        private string getDataGridColumnBidningSource(DataGridColumn column)
+        private string getDataGridColumnBindingSource(DataGridColumn column)
         {
             if (column is DataGridBoundColumn)
             {
@@ -651,7 +649,7 @@ namespace WPFToolkitEx
         {
             List<ColumnFormat> columns = new List<ColumnFormat>();
 
-            List<XElement> cols = element.Elements("col").ToList();
+            List<XElement> cols = element.Elements(DataGridFormat.ColumnTag).ToList();
             foreach (var col in cols)
             {
                 ColumnFormat c = ColumnFormat.Load(col);
@@ -681,7 +679,7 @@ namespace WPFToolkitEx
                         if (string.IsNullOrEmpty(column.Source))
                             continue;
 
-                        string source = getDataGridColumnBidningSource(gridColumn);
+                        string source = getDataGridColumnBindingSource(gridColumn);
                         if (source != column.Source)
                             continue;
                     }

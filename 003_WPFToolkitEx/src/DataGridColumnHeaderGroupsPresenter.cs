@@ -95,11 +95,11 @@ namespace WPFToolkitEx
         // The column headers presenter is looked up each time the template is applied; handlers
         // from an earlier application are removed first so none is added twice.
         if (ColumnHeadersPresenter != null)
-          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged -= columnHeadersPresenterIemContainerGenerator_StatusChanged;
+          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged -= columnHeadersPresenterItemContainerGenerator_StatusChanged;
         ColumnHeadersPresenter = VisualTree.GetFirstVisualChild<DataGridColumnHeadersPresenter>(ParentDataGrid);
         if (ColumnHeadersPresenter != null)
         {
-          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged += columnHeadersPresenterIemContainerGenerator_StatusChanged;
+          ColumnHeadersPresenter.ItemContainerGenerator.StatusChanged += columnHeadersPresenterItemContainerGenerator_StatusChanged;
         }
         dataGrid.Columns.CollectionChanged -= columns_CollectionChanged;
         dataGrid.Columns.CollectionChanged += columns_CollectionChanged;
@@ -121,7 +121,7 @@ namespace WPFToolkitEx
     /// Once header containers exist, each group is told to refresh so it can find the header
     /// elements it spans.
     /// </summary>
-    void columnHeadersPresenterIemContainerGenerator_StatusChanged(object sender, EventArgs e)
+    void columnHeadersPresenterItemContainerGenerator_StatusChanged(object sender, EventArgs e)
     {
       if (this.ItemsSource != null &&
         this.ColumnHeadersPresenter.ItemContainerGenerator.Status == GeneratorStatus.ContainersGenerated)
@@ -245,11 +245,10 @@ namespace WPFToolkitEx
       var currentList = new List<System.Windows.Controls.DataGridColumn>();
       for (int i = from; i <= to; i++) currentList.Add(columns[i]);
       // Each group keeps a link to the group before it.
-      var headerGroup = new DataGridHeaderGroup(this.ParentDataGrid, currentList, previousHeaderGroup)
+      return new DataGridHeaderGroup(this.ParentDataGrid, currentList, previousHeaderGroup)
       {
         Content = groupID
       };
-      return headerGroup;
     }
 
     internal void NotifyPropertyChanged(DependencyObject d, string propertyName, DependencyPropertyChangedEventArgs e)
@@ -274,24 +273,24 @@ namespace WPFToolkitEx
 
     void subscribeGroupChanged(System.Collections.IList columns)
     {
-      foreach (var e in columns)
+      foreach (var column in columns)
       {
         DependencyPropertyDescriptor dptr = DependencyPropertyDescriptor.FromProperty(DataGridColumns.GroupIDProperty, typeof(System.Windows.Controls.DataGridColumn));
         // Removing before adding prevents a column that is reported twice from getting a duplicate
         // handler, which would rebuild the groups twice.
-        dptr.RemoveValueChanged(e, columnGroupIDChanged);
-        dptr.AddValueChanged(e, columnGroupIDChanged);
-        if (!subscribedColumns.Contains(e)) subscribedColumns.Add(e);
+        dptr.RemoveValueChanged(column, columnGroupIDChanged);
+        dptr.AddValueChanged(column, columnGroupIDChanged);
+        if (!subscribedColumns.Contains(column)) subscribedColumns.Add(column);
       }
     }
 
     void unsubscribeGroupChanged(System.Collections.IList columns)
     {
-      foreach (var e in columns)
+      foreach (var column in columns)
       {
         DependencyPropertyDescriptor dptr = DependencyPropertyDescriptor.FromProperty(DataGridColumns.GroupIDProperty, typeof(System.Windows.Controls.DataGridColumn));
-        dptr.RemoveValueChanged(e, columnGroupIDChanged);
-        subscribedColumns.Remove(e);
+        dptr.RemoveValueChanged(column, columnGroupIDChanged);
+        subscribedColumns.Remove(column);
       }
     }
 

@@ -16,7 +16,7 @@ namespace WPFToolkitEx {
                                                          typeof(DataGrid), typeof(NavigationBar),
                                                          new PropertyMetadata(delegate(DependencyObject obj, DependencyPropertyChangedEventArgs args) {
                                                                                 NavigationBar navBar = (NavigationBar) obj;
-                                                                                navBar.dettachFromDataGrid (args.OldValue as DataGrid);
+                                                                                navBar.detachFromDataGrid (args.OldValue as DataGrid);
                                                                                 navBar.attachToDataGrid (args.NewValue as DataGrid);
                                                                               }));
 
@@ -32,7 +32,7 @@ namespace WPFToolkitEx {
         /// <summary>
         /// Clearing returns each button's IsEnabled to its default of true.
         /// </summary>
-        void dettachFromDataGrid(DataGrid oldDataGrid) {
+        void detachFromDataGrid(DataGrid oldDataGrid) {
             if (oldDataGrid == null)
                 return;
             BindingOperations.ClearBinding (btnFirst, IsEnabledProperty);
@@ -50,7 +50,7 @@ namespace WPFToolkitEx {
             var binding = new Binding ("IsBusy") {
                 Source = newDataGrid,
                 UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                Converter = boolInvenrseConverter
+                Converter = boolInverseConverter
                 , FallbackValue = true
             };
 
@@ -98,15 +98,15 @@ namespace WPFToolkitEx {
         /// which is null when the grid has none.
         /// </summary>
         void showDataGridCurrentRow() {
-            DataGridCellInfo dataRow = DataGrid.CurrentCell;
-                if(dataRow.Column != null) {
+            DataGridCellInfo currentCell = DataGrid.CurrentCell;
+                if(currentCell.Column != null) {
                     DataGrid.CurrentCell = new DataGridCellInfo(DataGrid.Items[DataGrid.SelectedIndex],
-                    dataRow.Column);
-                    DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], dataRow.Column);
+                    currentCell.Column);
+                    DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], currentCell.Column);
                 } else {
                     DataGrid.ScrollIntoView(DataGrid.Items[DataGrid.SelectedIndex], DataGrid.Columns.FirstOrDefault());
                 }
         }
-        static BoolInvenrseConverter boolInvenrseConverter = new BoolInvenrseConverter();
+        static BoolInverseConverter boolInverseConverter = new BoolInverseConverter();
     }
 }
