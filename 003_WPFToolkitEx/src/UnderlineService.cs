@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-using Generic = System.Collections.Generic;
+using System.Collections.Generic;
 
 namespace WPFToolkitEx
 { 
@@ -176,7 +176,7 @@ namespace WPFToolkitEx
       return false;
     }
 
-    private static readonly Generic::Dictionary<Object, ItemsControl> itemsControls = new Generic::Dictionary<Object, ItemsControl>();
+    private static readonly Dictionary<Object, ItemsControl> itemsControls = new Dictionary<Object, ItemsControl>();
 
     private static void comboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
