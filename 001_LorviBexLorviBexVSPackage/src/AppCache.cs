@@ -168,7 +168,6 @@ namespace LorviBex.LorviBex_VSPackage
 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Contact> findExisting = null;
                     Contact retValue = null;
 
                     // Look in the cache for the user
@@ -186,7 +185,7 @@ namespace LorviBex.LorviBex_VSPackage
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.contacts.RemoveAll(findExisting ?? (findExisting = delegate(Contact p) { return p.ContactID == retValue.ContactID; }));
+                            this.contacts.RemoveAll(p => p.ContactID == retValue.ContactID);
                             this.contacts.Add(retValue);
                         }
                     }
@@ -261,7 +260,6 @@ namespace LorviBex.LorviBex_VSPackage
                 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Project> findExisting = null;
                     Project retValue = null;
 
                     // Look in the cache for the project
@@ -277,7 +275,7 @@ namespace LorviBex.LorviBex_VSPackage
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.projects.RemoveAll(findExisting ?? (findExisting = delegate(Project p) { return p.ProjectID == retValue.ProjectID; }));
+                            this.projects.RemoveAll(p => p.ProjectID == retValue.ProjectID);
                             this.projects.Add(retValue);
                         }
                     }
@@ -350,7 +348,6 @@ namespace LorviBex.LorviBex_VSPackage
 
                 if (retrieveMode == EntityRetrieveMode.LocalPriority || retrieveMode == EntityRetrieveMode.Server)
                 {
-                    Predicate<Company> findExisting = null;
                     Company retValue = null;
 
                     // Look in the cache for the company
@@ -366,7 +363,7 @@ namespace LorviBex.LorviBex_VSPackage
                         if (retValue != null)
                         {
                             // add to cache (remove it first incase its there because of a bad lookup outside of the cache)
-                            this.companies.RemoveAll(findExisting ?? (findExisting = delegate(Company p) { return p.CompanyID == retValue.CompanyID; }));
+                            this.companies.RemoveAll(p => p.CompanyID == retValue.CompanyID);
                             this.companies.Add(retValue);
                         }
                     }
